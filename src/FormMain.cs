@@ -792,11 +792,11 @@ namespace LED_VALLAVIO
             string jsonStr = JsonConvert.SerializeObject(rc);
             byte[] jsonByte = System.Text.Encoding.UTF8.GetBytes(jsonStr);
             File.WriteAllBytes(filePath, jsonByte);
-            // After saving the style, the preview is captured to gif\<template>.gif. The file is
+            // After saving the style, the preview is captured to gif/<template>.gif. The file is
             // written in BMP format despite the .gif name.
             Bitmap bm = new Bitmap(panel1.Width, panel1.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             panel1.DrawToBitmap(bm, new System.Drawing.Rectangle(0, 0, panel1.Width, panel1.Height));
-            bm.Save("gif\\" + FileCkListBox.SelectedItem.ToString() + ".gif", System.Drawing.Imaging.ImageFormat.Bmp);
+            bm.Save("gif/" + FileCkListBox.SelectedItem.ToString() + ".gif", System.Drawing.Imaging.ImageFormat.Bmp);
             UpFileList_SelectedIndexChanged();
         }
         #endregion
@@ -1550,8 +1550,8 @@ namespace LED_VALLAVIO
             // Writes two copies of the preview: one named after the template and a shared led.gif.
             Bitmap bm = new Bitmap(panel1.Width, panel1.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             panel1.DrawToBitmap(bm, new System.Drawing.Rectangle(0, 0, panel1.Width, panel1.Height));
-            bm.Save("gif\\" + FileCkListBox.SelectedItem.ToString() + ".gif", System.Drawing.Imaging.ImageFormat.Bmp);
-            bm.Save("gif\\led.gif", System.Drawing.Imaging.ImageFormat.Bmp);
+            bm.Save("gif/" + FileCkListBox.SelectedItem.ToString() + ".gif", System.Drawing.Imaging.ImageFormat.Bmp);
+            bm.Save("gif/led.gif", System.Drawing.Imaging.ImageFormat.Bmp);
         }
         /// <summary>
         /// 发送图文消息
@@ -1560,8 +1560,8 @@ namespace LED_VALLAVIO
         {
             Bitmap bm = new Bitmap(panel1.Width, panel1.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             panel1.DrawToBitmap(bm, new System.Drawing.Rectangle(0, 0, panel1.Width, panel1.Height));
-            bm.Save("gif\\" + FileCkListBox.SelectedItem.ToString() + ".gif", System.Drawing.Imaging.ImageFormat.Bmp);
-            bm.Save("gif\\led.gif", System.Drawing.Imaging.ImageFormat.Bmp);
+            bm.Save("gif/" + FileCkListBox.SelectedItem.ToString() + ".gif", System.Drawing.Imaging.ImageFormat.Bmp);
+            bm.Save("gif/led.gif", System.Drawing.Imaging.ImageFormat.Bmp);
             int iRet;
             LedDll.COMMUNICATIONINFO ciGif = new LedDll.COMMUNICATIONINFO();//创建连接结构体
             ciGif.SendType = 0;
@@ -2081,10 +2081,10 @@ namespace LED_VALLAVIO
                 json = System.Text.Encoding.UTF8.GetString(b);
                 for (int i = 0; i < 10; i++)
                 {
-                    if (!File.Exists("template\\\\新建模板_" + i + ".txt"))
+                    if (!File.Exists("template/新建模板_" + i + ".txt"))
                     {
-                        FileStream fs = new FileStream("template\\\\新建模板_" + i + ".txt", System.IO.FileMode.Create, FileAccess.Write);
-                        File.SetAttributes("template\\\\新建模板_" + i + ".txt", FileAttributes.Normal);
+                        FileStream fs = new FileStream("template/新建模板_" + i + ".txt", System.IO.FileMode.Create, FileAccess.Write);
+                        File.SetAttributes("template/新建模板_" + i + ".txt", FileAttributes.Normal);
                         StreamWriter sw = new StreamWriter(fs);
                         sw.WriteLine(json);
                         sw.Close();

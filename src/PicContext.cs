@@ -146,10 +146,10 @@ namespace LED_VALLAVIO
                             if (isTime)
                             {
                                 //每天保存图文
-                                bitmap.Save(@"gif\" + p + ".gif", System.Drawing.Imaging.ImageFormat.Bmp);
+                                bitmap.Save(@"gif/" + p + ".gif", System.Drawing.Imaging.ImageFormat.Bmp);
                                 // led.gif is overwritten by each matching template, so it ends up
                                 // holding the last one in the list.
-                                bitmap.Save(@"gif\" + "led" + ".gif", System.Drawing.Imaging.ImageFormat.Bmp);
+                                bitmap.Save(@"gif/" + "led" + ".gif", System.Drawing.Imaging.ImageFormat.Bmp);
                                 LogManage.WriteLog("每天替换图文模板里的日期字段", "DealPic-每天替换图文模板" + p + "里的日期字段成功");
                                 success = true;
                             }

@@ -34,7 +34,6 @@ public abstract class LedTestBase : IDisposable
     {
         Directory.SetCurrentDirectory(Dir);
         File.WriteAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, ConfigText);
-        ConfigurationManager.RefreshSection("appSettings");
         foreach (string f in Directory.GetFiles(Path.Combine(Dir, "template"))) File.Delete(f);
         File.WriteAllText(Path.Combine(Dir, "template", TemplateName), TemplateText);
         foreach (string f in Directory.GetFiles(Path.Combine(Dir, "gif")).Where(f => !f.EndsWith("test.gif"))) File.Delete(f);
@@ -136,6 +135,14 @@ public abstract class LedTestBase : IDisposable
     {
         string log = Path.Combine(Dir, "LedDll.log");
         return File.Exists(log) ? File.ReadAllLines(log) : new string[0];
+    }
+
+    /// <summary>
+    /// 配置文件里保存的设置（Mono 的 RefreshSection 不会重新读取 AppSettings，故直接读文件）
+    /// </summary>
+    protected static string Setting(string key)
+    {
+        return ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings[key].Value;
     }
 
     protected static string ReadTemplate(string name = null)
