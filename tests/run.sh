@@ -9,7 +9,7 @@ fi
 dotnet build LED_VALLAVIO.slnx -c Release
 cd tests/LED_VALLAVIO.Tests/bin/Release/net48
 rc=0
-MONO_IOMAP=all xvfb-run -a mono xunit.console.exe LED_VALLAVIO.Tests.dll -parallel none -xml results.xml || rc=$?
+MONO_IOMAP=all xvfb-run -a mono xunit.console.exe LED_VALLAVIO.Tests.dll -noappdomain -parallel none -xml results.xml || rc=$?
 passed=$(grep -o 'passed="[0-9]*"' results.xml | head -1 | tr -dc 0-9)
 failed=$(grep -o 'failed="[0-9]*"' results.xml | head -1 | tr -dc 0-9)
 echo "xunit: ${passed:-0} passed, ${failed:-0} failed"
