@@ -21,6 +21,10 @@ public abstract class LedTestBase : IDisposable
     private static readonly string TemplateText = File.ReadAllText(Path.Combine(Dir, "template", TemplateName));
     private static readonly Thread ApiServer = StartApiServer();
     private FormMain form;
+    /// <summary>
+    /// 显示窗体后自动发送的定时器是否已启动（设置 LEDAuToSend）
+    /// </summary>
+    protected bool AutoSendStarted;
 
     protected LedTestBase()
     {
@@ -62,6 +66,7 @@ public abstract class LedTestBase : IDisposable
         form = new FormMain();
         form.Show();
         Application.DoEvents();
+        AutoSendStarted = FormMain.tInterJob_LED.Enabled;
         FormMain.tInterJob_LED.Enabled = false;
         return form;
     }

@@ -63,6 +63,7 @@ public class SendTests : LedTestBase
     public void TimerWritesOnceThenSkipsUnchangedDataUntilTheRefreshCount()
     {
         FormMain form = NewForm();
+        Assert.True(AutoSendStarted);
         Call(form, "TheInterJob_LED", null, null);
         Assert.Single(Board());
         for (int i = 0; i < 29; i++)

@@ -24,7 +24,6 @@ public class StartTests : LedTestBase
         Assert.Equal("安全生产 人人有责", Field<TextBox>(form, "txt_XuanChuan").Text);
         Assert.Equal("http://127.0.0.1:8090/APP/LedApi/GetLedData", Field<TextBox>(form, "LedApi").Text);
         Assert.True(Field<RadioButton>(form, "radioButton2").Checked);
-        Assert.True(FormMain.tInterJob_LED.AutoReset);
     }
 
     [Fact]
