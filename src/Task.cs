@@ -105,10 +105,9 @@ namespace LED_VALLAVIO
                     }
                     Dictionary<string, string> dicAll = LedUtil.DeserializeStringToDictionary<string, string>(pdata.Content);
                     Dictionary<string, string> dicData = new Dictionary<string, string>(dicAll);
-                    string xuanChuan = LedUtil.GetAppConfig("xcKey") == null ? "" : LedUtil.GetAppConfig("xcKey");
+                    string xuanChuan = LedUtil.GetAppConfig("xcKey") ?? "";
                     LedUtil.getReplaceData(ref dicAll, ref dicData, ref json, xuanChuan);
-                    //数据行分到数据区域
-                    rootObj = JsonConvert.DeserializeObject<RootClass>(json);
+                    //数据行分到数据区域（替换不改变数据区域的占位文本）
                     List<int> dataAreas = new List<int>();
                     for (int i = 0; rootObj.TextAreaList != null && i < rootObj.TextAreaList.Count; i++)
                     {
