@@ -143,6 +143,8 @@ public class EditTests : LedTestBase
         Field<TextBox>(form, "txt_XuanChuan").Text = "文明施工";
         Call(form, "button4_Click", null, EventArgs.Empty);
         Assert.Equal("文明施工", Setting("xcKey"));
+        Assert.Null(MessageOf(() => Call(form, "button5_Click", null, EventArgs.Empty)));
+        Assert.Contains("文本=文明施工 ", Board().Single());
         Field<RadioButton>(form, "radioButton1").Checked = true;
         Assert.Equal("1", Setting("LedSendType_cfg"));
         Assert.Equal("1", FormMain.LedSendType_cfg);
