@@ -74,6 +74,8 @@ namespace LED_VALLAVIO
             string basePath = AppDomain.CurrentDomain.BaseDirectory;
             Dictionary<string, RootClass> sendList = new Dictionary<string, RootClass>();
             string allStr = "";
+            //Mono 的 RefreshSection 不重新读取 appSettings，宣传语每次发送时从配置文件读取
+            string xuanChuan = FormMain.GetConfigValue(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, "xcKey");
             foreach (string p in modelList.Split(','))
             {
                 if (string.IsNullOrWhiteSpace(p))
@@ -105,8 +107,6 @@ namespace LED_VALLAVIO
                     }
                     Dictionary<string, string> dicAll = LedUtil.DeserializeStringToDictionary<string, string>(pdata.Content);
                     Dictionary<string, string> dicData = new Dictionary<string, string>(dicAll);
-                    //Mono 的 RefreshSection 不重新读取 appSettings，宣传语直接从配置文件读取
-                    string xuanChuan = FormMain.GetConfigValue(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, "xcKey");
                     LedUtil.getReplaceData(ref dicAll, ref dicData, ref json, xuanChuan);
                     //数据行分到数据区域（替换不改变数据区域的占位文本）
                     List<int> dataAreas = new List<int>();
