@@ -269,15 +269,15 @@ namespace LED_VALLAVIO
         }
 
         /// <summary>
-        /// This method runs on a timer thread every 5 minutes. Work happens only when a tick lands
-        /// inside one of these four clock minutes, so whether a given minute is hit depends on when
-        /// the timer started.
+        /// This method runs on a timer thread every 5 minutes. Work happens when one of these four
+        /// clock minutes lies in the five minutes up to the tick, so each is hit once a day
+        /// whenever the timer started.
         /// </summary>
         private void TheDealPic(object source, System.Timers.ElapsedEventArgs e)
         {
             #region 替换日期图片
             DateTime dtInit = DateTime.Now;
-            if (dtInit.ToString("HH:mm") == "00:03" || dtInit.ToString("HH:mm") == "01:01" || dtInit.ToString("HH:mm") == "02:01" || dtInit.ToString("HH:mm") == "03:01")
+            if (Enumerable.Range(0, 5).Select(m => dtInit.AddMinutes(-m).ToString("HH:mm")).Any(hm => hm == "00:03" || hm == "01:01" || hm == "02:01" || hm == "03:01"))
             {
 
                 try
@@ -315,7 +315,7 @@ namespace LED_VALLAVIO
             {
                 try
                 {
-                    if (!LEDInterLock.Processing)
+                    if (Monitor.TryEnter(LEDInterLock.objLock))//同一时刻只执行一次发送
                     {
                         //正在线程中
                         LEDInterLock.Processing = true;
@@ -345,6 +345,7 @@ namespace LED_VALLAVIO
                             //线程结束
                             LEDInterLock.Processing = false;
                             dtLed = DateTime.Now;
+                            Monitor.Exit(LEDInterLock.objLock);
                         }
                     }
                 }
@@ -423,11 +424,11 @@ namespace LED_VALLAVIO
                     curColumn = 0;
                 }
             }
-            // Pads the leftover partial row with blank cells. Example: with 6 items and 4 per row,
-            // 6 % 4 = 2 blank cells are appended.
-            for (int i = 0; i < dicData.Count % TotalCol; i++)
+            // Pads the leftover partial row with blank cells. Example: with 5 items and 4 per row,
+            // 4 - 5 % 4 = 3 blank cells are appended.
+            for (int i = 0; TotalCol > 0 && i < (TotalCol - dicData.Count % TotalCol) % TotalCol; i++)
             {
-                sbMerge.Append(FirstMergeChar.ToString() + MergeChar);
+                sbMerge.Append(FirstMergeChar.ToString());
             }
             if (sbMerge.ToString() != "")
             {
@@ -593,6 +594,7 @@ namespace LED_VALLAVIO
                     Byte[] b = System.Text.Encoding.UTF8.GetBytes(json);
                     json = System.Text.Encoding.UTF8.GetString(b);
                     rootClass = JsonConvert.DeserializeObject<RootClass>(json);
+                    if (rootClass.TextAreaList == null) { rootClass.TextAreaList = new List<TextAreaListItem>(); }//没有数据区域的模板按空列表编辑
                     LedApi.Text = rootClass.LedApi;
                     ApiKey.Text = rootClass.ApiKey;
                     Code.Text = rootClass.Code;
@@ -700,7 +702,7 @@ namespace LED_VALLAVIO
                             rc.AddTextArea[i].AddText[0].nAlignment = nAlignment.SelectedItem.ToString() == "左对齐" ? 0 : nAlignment.SelectedItem.ToString() == "右对齐" ? 1 : nAlignment.SelectedItem.ToString() == "水平居中" ? 2 : 3;
                             rc.AddTextArea[i].AddText[0].IsVCenter = IsVCenter.SelectedItem.ToString() == "垂直居中" ? 1 : 0;
                             rc.AddTextArea[i].AddText[0].FontProp.FontBold = FontBold.SelectedItem.ToString() == "加粗" ? 1 : 0;
-                            rc.AddTextArea[i].AddText[0].PlayProp.InStyle = int.Parse(stuntBox.SelectedItem.ToString().Substring(0, 1));
+                            rc.AddTextArea[i].AddText[0].PlayProp.InStyle = int.Parse(stuntBox.SelectedItem.ToString().Split('=')[0]);
                         }
                     }
                 }
@@ -715,7 +717,7 @@ namespace LED_VALLAVIO
                             rc.AddTextArea[i].AddText[0].nAlignment = nAlignment.SelectedItem.ToString() == "左对齐" ? 0 : nAlignment.SelectedItem.ToString() == "右对齐" ? 1 : nAlignment.SelectedItem.ToString() == "水平居中" ? 2 : 3;
                             rc.AddTextArea[i].AddText[0].IsVCenter = IsVCenter.SelectedItem.ToString() == "垂直居中" ? 1 : 0;
                             rc.AddTextArea[i].AddText[0].FontProp.FontBold = FontBold.SelectedItem.ToString() == "加粗" ? 1 : 0;
-                            rc.AddTextArea[i].AddText[0].PlayProp.InStyle = int.Parse(stuntBox.SelectedItem.ToString().Substring(0, 1));
+                            rc.AddTextArea[i].AddText[0].PlayProp.InStyle = int.Parse(stuntBox.SelectedItem.ToString().Split('=')[0]);
                         }
                     }
                 }
@@ -751,7 +753,7 @@ namespace LED_VALLAVIO
                         rc.AddTextArea[i].AddClock[0].IsMutleLineShow = IsMutleLineShow.Checked ? 1 : 0;
                     }
                 }
-                if (TypeList.SelectedItem.ToString().Equals(rc.AddTextArea[i].AreaNo + "-" + rc.AddTextArea[i].AddText[0].AddString))
+                if (rc.AddTextArea[i].AddText.Count > 0 && TypeList.SelectedItem.ToString().Equals(rc.AddTextArea[i].AreaNo + "-" + rc.AddTextArea[i].AddText[0].AddString))
                 {
                     if (rc.AddTextArea[i].AddText.Count > 0)
                     {
@@ -770,16 +772,16 @@ namespace LED_VALLAVIO
                     if (TypeList.SelectedItem.ToString().Equals("数据区域"))
                     {
                         for (int j = 0; j < rc.TextAreaList[i].AddText.Count; j++)
-                            if (rc.TextAreaList[i].AddText[j].AddString.Equals("{班组}") || rc.TextAreaList[i].AddText[0].AddString.Equals("{工种}") || rc.TextAreaList[i].AddText[j].AddString.Equals("{参建}"))
+                            if (rc.TextAreaList[i].AddText[j].AddString.Equals("{班组}") || rc.TextAreaList[i].AddText[j].AddString.Equals("{工种}") || rc.TextAreaList[i].AddText[j].AddString.Equals("{参建}"))
                             {
                                 rc.TextAreaList[i].AddText[j].FontProp.FontSize = int.Parse(FontSize.Text.ToString());
                                 rc.TextAreaList[i].AddText[j].nAlignment = nAlignment.Text.ToString() == "左对齐" ? 0 : nAlignment.SelectedItem.ToString() == "右对齐" ? 1 : nAlignment.SelectedItem.ToString() == "水平居中" ? 2 : 3;
                                 rc.TextAreaList[i].AddText[j].IsVCenter = IsVCenter.Text.ToString() == "垂直居中" ? 1 : 0;
                                 rc.TextAreaList[i].AddText[j].FontProp.FontBold = FontBold.Text.ToString() == "加粗" ? 1 : 0;
-                                rc.TextAreaList[i].AddText[0].PlayProp.InStyle = int.Parse(stuntBox.SelectedItem.ToString().Split('=')[0]);
+                                rc.TextAreaList[i].AddText[j].PlayProp.InStyle = int.Parse(stuntBox.SelectedItem.ToString().Split('=')[0]);
                             }
                     }
-                    if (TypeList.SelectedItem.ToString().Equals(rc.TextAreaList[i].AreaNo + "-" + rc.TextAreaList[i].AddText[0].AddString))
+                    if (rc.TextAreaList[i].AddText.Count > 0 && TypeList.SelectedItem.ToString().Equals(rc.TextAreaList[i].AreaNo + "-" + rc.TextAreaList[i].AddText[0].AddString))
                     {
                         rc.TextAreaList[i].AddText[0].FontProp.FontSize = int.Parse(FontSize.SelectedItem.ToString());
                         rc.TextAreaList[i].AddText[0].nAlignment = nAlignment.SelectedItem.ToString() == "左对齐" ? 0 : nAlignment.SelectedItem.ToString() == "右对齐" ? 1 : nAlignment.SelectedItem.ToString() == "水平居中" ? 2 : 3;
@@ -797,6 +799,7 @@ namespace LED_VALLAVIO
             Bitmap bm = new Bitmap(panel1.Width, panel1.Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             panel1.DrawToBitmap(bm, new System.Drawing.Rectangle(0, 0, panel1.Width, panel1.Height));
             bm.Save("gif/" + FileCkListBox.SelectedItem.ToString() + ".gif", System.Drawing.Imaging.ImageFormat.Bmp);
+            bm.Dispose();
             UpFileList_SelectedIndexChanged();
         }
         #endregion
@@ -1279,7 +1282,7 @@ namespace LED_VALLAVIO
                     // every area.
                     if (rootClass.type == 888)
                     {
-                        if (atai.AddText[0].PlayProp.InStyle == 39)
+                        if (atai.AddText.Count > 0 && atai.AddText[0].PlayProp.InStyle == 39)
                         {
                             p = new Pen(Color.White, 1f);
                             gg.DrawRectangle(p, atai.AreaRect.left * rootClass.hProgram.LedWidth / 100, atai.AreaRect.top * rootClass.hProgram.LedHeight / 100, atai.AreaRect.width * rootClass.hProgram.LedWidth / 100, atai.AreaRect.height * rootClass.hProgram.LedHeight / 100);
@@ -1311,7 +1314,7 @@ namespace LED_VALLAVIO
                 {
                     if (rootClass.type == 888)
                     {
-                        if (atai.AddText[0].PlayProp.InStyle == 39)
+                        if (atai.AddText.Count > 0 && atai.AddText[0].PlayProp.InStyle == 39)
                         {
                             p = new Pen(Color.White, 1f);
                             gg.DrawRectangle(p, atai.AreaRect.left * rootClass.hProgram.LedWidth / 100, atai.AreaRect.top * rootClass.hProgram.LedHeight / 100, atai.AreaRect.width * rootClass.hProgram.LedWidth / 100, atai.AreaRect.height * rootClass.hProgram.LedHeight / 100);
@@ -1393,6 +1396,7 @@ namespace LED_VALLAVIO
                     Byte[] b = System.Text.Encoding.UTF8.GetBytes(json);
                     json = System.Text.Encoding.UTF8.GetString(b);
                     rootClass = JsonConvert.DeserializeObject<RootClass>(json);
+                    if (rootClass.TextAreaList == null) { rootClass.TextAreaList = new List<TextAreaListItem>(); }//没有数据区域的模板按空列表编辑
                     g_width = rootClass.hProgram.LedWidth;
                     g_height = rootClass.hProgram.LedHeight;
                     var selectIndex = jiemuListBox.SelectedItem;
@@ -1459,7 +1463,7 @@ namespace LED_VALLAVIO
             {
                 atai = rootClass.AddTextArea.Where(c => c.AreaNo.ToString() == jiemuListBox.SelectedItem.ToString().Split(new char[] { '-' })[0].ToString()).SingleOrDefault();
                 tali = rootClass.TextAreaList.Where(c => c.AreaNo.ToString() == jiemuListBox.SelectedItem.ToString().Split(new char[] { '-' })[0].ToString()).SingleOrDefault();
-                if (rootClass.AddTextArea != null && rootClass.AddTextArea.Count > 0 && atai != null || jiemuListBox.SelectedItem.ToString().IndexOf("{数据}") == -1)
+                if (atai != null && (rootClass.AddTextArea != null && rootClass.AddTextArea.Count > 0 || jiemuListBox.SelectedItem.ToString().IndexOf("{数据}") == -1))
                 {
                     Area_No = getArea_No(areaList, Area_No);
                     ataiTemp = new AddTextAreaItem();
@@ -1552,6 +1556,7 @@ namespace LED_VALLAVIO
             panel1.DrawToBitmap(bm, new System.Drawing.Rectangle(0, 0, panel1.Width, panel1.Height));
             bm.Save("gif/" + FileCkListBox.SelectedItem.ToString() + ".gif", System.Drawing.Imaging.ImageFormat.Bmp);
             bm.Save("gif/led.gif", System.Drawing.Imaging.ImageFormat.Bmp);
+            bm.Dispose();
         }
         /// <summary>
         /// 发送图文消息
@@ -1562,6 +1567,7 @@ namespace LED_VALLAVIO
             panel1.DrawToBitmap(bm, new System.Drawing.Rectangle(0, 0, panel1.Width, panel1.Height));
             bm.Save("gif/" + FileCkListBox.SelectedItem.ToString() + ".gif", System.Drawing.Imaging.ImageFormat.Bmp);
             bm.Save("gif/led.gif", System.Drawing.Imaging.ImageFormat.Bmp);
+            bm.Dispose();
             int iRet;
             LedDll.COMMUNICATIONINFO ciGif = new LedDll.COMMUNICATIONINFO();//创建连接结构体
             ciGif.SendType = 0;

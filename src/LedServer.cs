@@ -41,10 +41,6 @@ namespace LED_VALLAVIO
         public LedServer()
         {
             InitializeComponent();
-            // The timers are enabled here, when the service object is built, so ticks can start
-            // before OnStart runs.
-            InitInterJob_Task();
-            InitInterJob_Log();
         }
         //计时器
         protected void InitInterJob_Task()
@@ -112,11 +108,16 @@ namespace LED_VALLAVIO
         {
             // Only queued; it reaches disk on the next 60-second log tick.
             LogManage.WriteLog("服务启动");
+            //服务启动后才开始计时
+            InitInterJob_Task();
+            InitInterJob_Log();
         }
 
         protected override void OnStop()
         {
             LogManage.WriteLog("服务停止");
+            tJobTask.Enabled = false;
+            tJobLog.Enabled = false;
         }
 
         protected override void Dispose(bool disposing)

@@ -121,12 +121,12 @@ namespace LED_VALLAVIO
                 ConfigStr = ConfigStr.ToString().Replace("{名称}", dicAll["Company"].ToString()).Replace("{时间}", time).Replace("{宣传}", XuanChuan.ToString());
 
                 StringBuilder sb = new StringBuilder();
-                // With groupData > 0 the lines are split into numbered groups of about groupData
-                // lines each; otherwise all lines go into one block.
+                // With groupData > 0 the lines are split evenly into at most groupData numbered
+                // groups ({数据组1}, {数据组2}, ...); otherwise all lines go into one block.
                 if (rootObj.groupData > 0)
                 {
-                    // This is a ceiling division. For example, 7 lines with groupData 3 gives 7/3
-                    // + 1 = 3.
+                    // This is a ceiling division giving the lines per group. For example, 7 lines
+                    // with groupData 3 gives 7/3 + 1 = 3.
                     int group = dicData.Count / rootObj.groupData + (dicData.Count % rootObj.groupData > 0 ? 1 : 0);
                     // DataPartial takes a page size, so "group" is passed as the number of lines
                     // per page. For example, 7 lines and group 3 give pages of 3, 3 and 1, keyed 1
@@ -185,7 +185,7 @@ namespace LED_VALLAVIO
 
             foreach (string tm in targetList.Keys)
             {
-                team.Add(string.Format(targetList[tm].ToString()));
+                team.Add(targetList[tm].ToString());
             }
 
             int currentIndex = 0;

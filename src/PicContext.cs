@@ -72,9 +72,7 @@ namespace LED_VALLAVIO
                                     {
                                         // Type 888 only draws an outline for areas whose first
                                         // item has InStyle 39; other types outline every area.
-                                        // AddText[0] is read before the Count check, so an empty
-                                        // list throws here.
-                                        if (r1.AddText[0].PlayProp.InStyle == 39)
+                                        if (r1.AddText.Count > 0 && r1.AddText[0].PlayProp.InStyle == 39)
                                         {
                                             pen1 = new Pen(System.Drawing.Color.White, 1);
                                             // Area coordinates are percentages of the LED size,
@@ -113,7 +111,7 @@ namespace LED_VALLAVIO
                                 {
                                     if (rootObj.type == 888)//文字模型
                                     {
-                                        if (r1.AddText[0].PlayProp.InStyle == 39)
+                                        if (r1.AddText.Count > 0 && r1.AddText[0].PlayProp.InStyle == 39)
                                         {
                                             pen1 = new Pen(System.Drawing.Color.White, 1);
                                             g.DrawRectangle(pen1, r1.AreaRect.left * rootObj.hProgram.LedWidth / 100, r1.AreaRect.top * rootObj.hProgram.LedHeight / 100, r1.AreaRect.width * rootObj.hProgram.LedWidth / 100, r1.AreaRect.height * rootObj.hProgram.LedHeight / 100);
@@ -146,10 +144,10 @@ namespace LED_VALLAVIO
                             if (isTime)
                             {
                                 //每天保存图文
-                                bitmap.Save(@"gif/" + p + ".gif", System.Drawing.Imaging.ImageFormat.Bmp);
+                                bitmap.Save(basePath + @"gif/" + p + ".gif", System.Drawing.Imaging.ImageFormat.Bmp);
                                 // led.gif is overwritten by each matching template, so it ends up
                                 // holding the last one in the list.
-                                bitmap.Save(@"gif/" + "led" + ".gif", System.Drawing.Imaging.ImageFormat.Bmp);
+                                bitmap.Save(basePath + @"gif/" + "led" + ".gif", System.Drawing.Imaging.ImageFormat.Bmp);
                                 LogManage.WriteLog("每天替换图文模板里的日期字段", "DealPic-每天替换图文模板" + p + "里的日期字段成功");
                                 success = true;
                             }

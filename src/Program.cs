@@ -42,10 +42,8 @@ namespace LED_VALLAVIO
                         Application.EnableVisualStyles();
                         Application.SetCompatibleTextRenderingDefault(false);
 
-                        Application.Run(new FormMain());
-                        // Application.Run blocks until the window closes, so this log entry is
-                        // written at exit, not at start.
                         LogManage.WriteLogNow("开启LED服务程序", "开启LED服务程序");
+                        Application.Run(new FormMain());
                     }
                     else
                     {

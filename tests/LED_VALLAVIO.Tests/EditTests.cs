@@ -81,6 +81,13 @@ public class EditTests : LedTestBase
         AddTextItem name = Saved().AddTextArea[0].AddText[0];
         Assert.Equal(new[] { 16, 1, 10 }, new[] { name.FontProp.FontSize, name.FontProp.FontBold, name.PlayProp.InStyle });
         Assert.True(File.Exists(Path.Combine(Dir, "gif", TemplateName + ".gif")));
+
+        // 按类别（项目名称）保存时，两位数的特效编号整个读入
+        Field<ListBox>(form, "TypeList").Items.Add("项目名称");
+        Field<ListBox>(form, "TypeList").SelectedItem = "项目名称";
+        Field<ComboBox>(form, "stuntBox").SelectedIndex = 12;
+        Call(form, "button1_Click", null, EventArgs.Empty);
+        Assert.Equal(12, Saved().AddTextArea[0].AddText[0].PlayProp.InStyle);
     }
 
     [Fact]
@@ -134,6 +141,26 @@ public class EditTests : LedTestBase
         Call(form, "Panel_Click", null, EventArgs.Empty);
         Assert.Equal("101-{数据}", areas.SelectedItem);
         Assert.Equal("40", Field<NumericUpDown>(form, "area_y").Text);
+
+        // 数据区域的文字不是 {数据} 时，新增的仍是数据区域
+        File.WriteAllText(Path.Combine(Dir, "template", TemplateName), ReadTemplate().Replace("\"{数据}\"", "\"标题\""));
+        Call(form, "UpFileList_SelectedIndexChanged");
+        areas.SelectedItem = "101-标题";
+        Call(form, "button3_Click_1", null, EventArgs.Empty);
+        Assert.Equal(new[] { 101, 102 }, Saved().TextAreaList.Select(a => a.AreaNo).ToArray());
+    }
+
+    [Fact]
+    public void AreasOfATemplateWithoutDataListCanBeEdited()
+    {
+        RootClass plain = Saved();
+        plain.TextAreaList = null;
+        File.WriteAllText(Path.Combine(Dir, "template", TemplateName), JsonConvert.SerializeObject(plain));
+        FormMain form = NewForm();
+        Field<ListBox>(form, "jiemuListBox").SelectedItem = "2-{进场} {在场} {出场}";
+        Assert.Equal("{进场} {在场} {出场}", Field<TextBox>(form, "areaStr").Text);
+        Call(form, "button3_Click_1", null, EventArgs.Empty);
+        Assert.Equal(new[] { 1, 2, 3, 4, 5 }, Saved().AddTextArea.Select(a => a.AreaNo).ToArray());
     }
 
     [Fact]

@@ -1,4 +1,6 @@
 using LED_VALLAVIO;
+using LED_VALLAVIO.Model;
+using Newtonsoft.Json;
 using System;
 using System.Drawing;
 using System.IO;
@@ -66,5 +68,16 @@ public class PictureTests : LedTestBase
         PicContext.modelPicList = TemplateName;
         new PicContext().DealPic(ref success);
         Assert.False(success);
+
+        // 图文模板（888）里没有文字的区域不妨碍其余区域的日期替换
+        RootClass pic = JsonConvert.DeserializeObject<RootClass>(ReadTemplate("日期模板.txt"));
+        pic.type = 888;
+        pic.AddTextArea[3].AddText.Clear();
+        pic.TextAreaList[0].AddText.Clear();
+        File.WriteAllText(Path.Combine(Dir, "template", "图文日期.txt"), JsonConvert.SerializeObject(pic));
+        PicContext.modelPicList = "图文日期.txt";
+        new PicContext().DealPic(ref success);
+        Assert.True(success);
+        Assert.True(File.Exists(Path.Combine(Dir, "gif", "图文日期.txt.gif")));
     }
 }
