@@ -19,10 +19,10 @@ namespace LED_VALLAVIO
         {
             this.components = new System.ComponentModel.Container();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-            this.新建ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.文件ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.模板ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.删除模板ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.文件ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.打开ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.打开模板文件ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.打开日志ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.查看实时数据ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -33,21 +33,21 @@ namespace LED_VALLAVIO
             this.全屏红ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.取消测试ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.搜索设备ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.oA极性ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.dA极性ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.正极性ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.负极性ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.oE极性ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.低有效ToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.高有效ToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.皮肤ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.绿ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.蓝ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.等等ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.方法ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.嗯嗯ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.多大ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.maxOSToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.默认ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.灰色ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.粉色ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.紫色ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.mSNToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.科技黑ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.波浪ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.macOSToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.随机ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.帮助ToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.前往官网下载最新版本ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -176,8 +176,8 @@ namespace LED_VALLAVIO
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.新建ToolStripMenuItem,
             this.文件ToolStripMenuItem,
+            this.打开ToolStripMenuItem,
             this.工具ToolStripMenuItem,
             this.皮肤ToolStripMenuItem,
             this.帮助ToolStripMenuItem1,
@@ -189,14 +189,14 @@ namespace LED_VALLAVIO
             this.menuStrip1.TabIndex = 24;
             this.menuStrip1.Text = "menuStrip1";
             // 
-            // 新建ToolStripMenuItem
+            // 文件ToolStripMenuItem
             // 
-            this.新建ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.文件ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.模板ToolStripMenuItem,
             this.删除模板ToolStripMenuItem});
-            this.新建ToolStripMenuItem.Name = "新建ToolStripMenuItem";
-            this.新建ToolStripMenuItem.Size = new System.Drawing.Size(44, 21);
-            this.新建ToolStripMenuItem.Text = "文件";
+            this.文件ToolStripMenuItem.Name = "文件ToolStripMenuItem";
+            this.文件ToolStripMenuItem.Size = new System.Drawing.Size(44, 21);
+            this.文件ToolStripMenuItem.Text = "文件";
             // 
             // 模板ToolStripMenuItem
             // 
@@ -212,15 +212,15 @@ namespace LED_VALLAVIO
             this.删除模板ToolStripMenuItem.Text = "删除模板";
             this.删除模板ToolStripMenuItem.Click += new System.EventHandler(this.删除模板ToolStripMenuItem_Click);
             // 
-            // 文件ToolStripMenuItem
+            // 打开ToolStripMenuItem
             // 
-            this.文件ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.打开ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.打开模板文件ToolStripMenuItem,
             this.打开日志ToolStripMenuItem,
             this.查看实时数据ToolStripMenuItem});
-            this.文件ToolStripMenuItem.Name = "文件ToolStripMenuItem";
-            this.文件ToolStripMenuItem.Size = new System.Drawing.Size(44, 21);
-            this.文件ToolStripMenuItem.Text = "打开";
+            this.打开ToolStripMenuItem.Name = "打开ToolStripMenuItem";
+            this.打开ToolStripMenuItem.Size = new System.Drawing.Size(44, 21);
+            this.打开ToolStripMenuItem.Text = "打开";
             // 
             // 打开模板文件ToolStripMenuItem
             // 
@@ -250,7 +250,7 @@ namespace LED_VALLAVIO
             this.软关屏ToolStripMenuItem,
             this.led测试ToolStripMenuItem,
             this.搜索设备ToolStripMenuItem,
-            this.oA极性ToolStripMenuItem,
+            this.dA极性ToolStripMenuItem,
             this.oE极性ToolStripMenuItem});
             this.工具ToolStripMenuItem.Name = "工具ToolStripMenuItem";
             this.工具ToolStripMenuItem.Size = new System.Drawing.Size(44, 21);
@@ -300,14 +300,14 @@ namespace LED_VALLAVIO
             this.搜索设备ToolStripMenuItem.Text = "搜索设备";
             this.搜索设备ToolStripMenuItem.Click += new System.EventHandler(this.搜索设备ToolStripMenuItem_Click);
             // 
-            // oA极性ToolStripMenuItem
+            // dA极性ToolStripMenuItem
             // 
-            this.oA极性ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.dA极性ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.正极性ToolStripMenuItem,
             this.负极性ToolStripMenuItem});
-            this.oA极性ToolStripMenuItem.Name = "oA极性ToolStripMenuItem";
-            this.oA极性ToolStripMenuItem.Size = new System.Drawing.Size(124, 22);
-            this.oA极性ToolStripMenuItem.Text = "DA极性";
+            this.dA极性ToolStripMenuItem.Name = "dA极性ToolStripMenuItem";
+            this.dA极性ToolStripMenuItem.Size = new System.Drawing.Size(124, 22);
+            this.dA极性ToolStripMenuItem.Text = "DA极性";
             // 
             // 正极性ToolStripMenuItem
             // 
@@ -349,74 +349,74 @@ namespace LED_VALLAVIO
             // 皮肤ToolStripMenuItem
             // 
             this.皮肤ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem1,
-            this.绿ToolStripMenuItem,
-            this.蓝ToolStripMenuItem,
-            this.等等ToolStripMenuItem,
-            this.方法ToolStripMenuItem,
-            this.嗯嗯ToolStripMenuItem,
-            this.多大ToolStripMenuItem,
-            this.maxOSToolStripMenuItem,
+            this.默认ToolStripMenuItem,
+            this.灰色ToolStripMenuItem,
+            this.粉色ToolStripMenuItem,
+            this.紫色ToolStripMenuItem,
+            this.mSNToolStripMenuItem,
+            this.科技黑ToolStripMenuItem,
+            this.波浪ToolStripMenuItem,
+            this.macOSToolStripMenuItem,
             this.随机ToolStripMenuItem});
             this.皮肤ToolStripMenuItem.Name = "皮肤ToolStripMenuItem";
             this.皮肤ToolStripMenuItem.Size = new System.Drawing.Size(44, 21);
             this.皮肤ToolStripMenuItem.Text = "皮肤";
             // 
-            // toolStripMenuItem1
+            // 默认ToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(118, 22);
-            this.toolStripMenuItem1.Text = "默认";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.默认ToolStripMenuItem.Name = "默认ToolStripMenuItem";
+            this.默认ToolStripMenuItem.Size = new System.Drawing.Size(118, 22);
+            this.默认ToolStripMenuItem.Text = "默认";
+            this.默认ToolStripMenuItem.Click += new System.EventHandler(this.默认ToolStripMenuItem_Click);
             // 
-            // 绿ToolStripMenuItem
+            // 灰色ToolStripMenuItem
             // 
-            this.绿ToolStripMenuItem.Name = "绿ToolStripMenuItem";
-            this.绿ToolStripMenuItem.Size = new System.Drawing.Size(118, 22);
-            this.绿ToolStripMenuItem.Text = "灰色";
-            this.绿ToolStripMenuItem.Click += new System.EventHandler(this.绿ToolStripMenuItem_Click);
+            this.灰色ToolStripMenuItem.Name = "灰色ToolStripMenuItem";
+            this.灰色ToolStripMenuItem.Size = new System.Drawing.Size(118, 22);
+            this.灰色ToolStripMenuItem.Text = "灰色";
+            this.灰色ToolStripMenuItem.Click += new System.EventHandler(this.灰色ToolStripMenuItem_Click);
             // 
-            // 蓝ToolStripMenuItem
+            // 粉色ToolStripMenuItem
             // 
-            this.蓝ToolStripMenuItem.Name = "蓝ToolStripMenuItem";
-            this.蓝ToolStripMenuItem.Size = new System.Drawing.Size(118, 22);
-            this.蓝ToolStripMenuItem.Text = "粉色";
-            this.蓝ToolStripMenuItem.Click += new System.EventHandler(this.蓝ToolStripMenuItem_Click);
+            this.粉色ToolStripMenuItem.Name = "粉色ToolStripMenuItem";
+            this.粉色ToolStripMenuItem.Size = new System.Drawing.Size(118, 22);
+            this.粉色ToolStripMenuItem.Text = "粉色";
+            this.粉色ToolStripMenuItem.Click += new System.EventHandler(this.粉色ToolStripMenuItem_Click);
             // 
-            // 等等ToolStripMenuItem
+            // 紫色ToolStripMenuItem
             // 
-            this.等等ToolStripMenuItem.Name = "等等ToolStripMenuItem";
-            this.等等ToolStripMenuItem.Size = new System.Drawing.Size(118, 22);
-            this.等等ToolStripMenuItem.Text = "紫色";
-            this.等等ToolStripMenuItem.Click += new System.EventHandler(this.等等ToolStripMenuItem_Click);
+            this.紫色ToolStripMenuItem.Name = "紫色ToolStripMenuItem";
+            this.紫色ToolStripMenuItem.Size = new System.Drawing.Size(118, 22);
+            this.紫色ToolStripMenuItem.Text = "紫色";
+            this.紫色ToolStripMenuItem.Click += new System.EventHandler(this.紫色ToolStripMenuItem_Click);
             // 
-            // 方法ToolStripMenuItem
+            // mSNToolStripMenuItem
             // 
-            this.方法ToolStripMenuItem.Name = "方法ToolStripMenuItem";
-            this.方法ToolStripMenuItem.Size = new System.Drawing.Size(118, 22);
-            this.方法ToolStripMenuItem.Text = "MSN";
-            this.方法ToolStripMenuItem.Click += new System.EventHandler(this.方法ToolStripMenuItem_Click);
+            this.mSNToolStripMenuItem.Name = "mSNToolStripMenuItem";
+            this.mSNToolStripMenuItem.Size = new System.Drawing.Size(118, 22);
+            this.mSNToolStripMenuItem.Text = "MSN";
+            this.mSNToolStripMenuItem.Click += new System.EventHandler(this.mSNToolStripMenuItem_Click);
             // 
-            // 嗯嗯ToolStripMenuItem
+            // 科技黑ToolStripMenuItem
             // 
-            this.嗯嗯ToolStripMenuItem.Name = "嗯嗯ToolStripMenuItem";
-            this.嗯嗯ToolStripMenuItem.Size = new System.Drawing.Size(118, 22);
-            this.嗯嗯ToolStripMenuItem.Text = "科技黑";
-            this.嗯嗯ToolStripMenuItem.Click += new System.EventHandler(this.嗯嗯ToolStripMenuItem_Click);
+            this.科技黑ToolStripMenuItem.Name = "科技黑ToolStripMenuItem";
+            this.科技黑ToolStripMenuItem.Size = new System.Drawing.Size(118, 22);
+            this.科技黑ToolStripMenuItem.Text = "科技黑";
+            this.科技黑ToolStripMenuItem.Click += new System.EventHandler(this.科技黑ToolStripMenuItem_Click);
             // 
-            // 多大ToolStripMenuItem
+            // 波浪ToolStripMenuItem
             // 
-            this.多大ToolStripMenuItem.Name = "多大ToolStripMenuItem";
-            this.多大ToolStripMenuItem.Size = new System.Drawing.Size(118, 22);
-            this.多大ToolStripMenuItem.Text = "波浪";
-            this.多大ToolStripMenuItem.Click += new System.EventHandler(this.多大ToolStripMenuItem_Click);
+            this.波浪ToolStripMenuItem.Name = "波浪ToolStripMenuItem";
+            this.波浪ToolStripMenuItem.Size = new System.Drawing.Size(118, 22);
+            this.波浪ToolStripMenuItem.Text = "波浪";
+            this.波浪ToolStripMenuItem.Click += new System.EventHandler(this.波浪ToolStripMenuItem_Click);
             // 
-            // maxOSToolStripMenuItem
+            // macOSToolStripMenuItem
             // 
-            this.maxOSToolStripMenuItem.Name = "maxOSToolStripMenuItem";
-            this.maxOSToolStripMenuItem.Size = new System.Drawing.Size(118, 22);
-            this.maxOSToolStripMenuItem.Text = "MacOS";
-            this.maxOSToolStripMenuItem.Click += new System.EventHandler(this.maxOSToolStripMenuItem_Click);
+            this.macOSToolStripMenuItem.Name = "macOSToolStripMenuItem";
+            this.macOSToolStripMenuItem.Size = new System.Drawing.Size(118, 22);
+            this.macOSToolStripMenuItem.Text = "MacOS";
+            this.macOSToolStripMenuItem.Click += new System.EventHandler(this.macOSToolStripMenuItem_Click);
             // 
             // 随机ToolStripMenuItem
             // 
@@ -1592,7 +1592,7 @@ namespace LED_VALLAVIO
         #endregion
 
         private System.Windows.Forms.MenuStrip menuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem 文件ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 打开ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 帮助ToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem 打开模板文件ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 打开日志ToolStripMenuItem;
@@ -1601,13 +1601,13 @@ namespace LED_VALLAVIO
         private System.Windows.Forms.ToolStripMenuItem 手动更新ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 工具ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 皮肤ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem 绿ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem 蓝ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem 等等ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem 方法ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem 嗯嗯ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem 多大ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 默认ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 灰色ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 粉色ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 紫色ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem mSNToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 科技黑ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 波浪ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 关于ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 软开屏ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 软关屏ToolStripMenuItem;
@@ -1615,13 +1615,13 @@ namespace LED_VALLAVIO
         private System.Windows.Forms.ToolStripMenuItem 全屏红ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 取消测试ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 搜索设备ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem oA极性ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem dA极性ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 正极性ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 负极性ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem oE极性ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 低有效ToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem 高有效ToolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem maxOSToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem macOSToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 随机ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 请保持程序开启状态否则数据不会自动刷新ToolStripMenuItem;
         private System.Windows.Forms.CheckedListBox FileCkListBox;
@@ -1633,7 +1633,7 @@ namespace LED_VALLAVIO
         private System.Windows.Forms.ToolTip toolTip2;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
         private System.Windows.Forms.SplitContainer splitContainer1;
-        private System.Windows.Forms.ToolStripMenuItem 新建ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 文件ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 模板ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 删除模板ToolStripMenuItem;
         private System.Windows.Forms.Label Panel_Info;

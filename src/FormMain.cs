@@ -948,7 +948,7 @@ namespace LED_VALLAVIO
         }
 
         #region 更换皮肤
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void 默认ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Skins are picked by position in the file list from IrisSkin4\Skins. Each fixed index
             // needs at least that many .ssk files present, or indexing throws.
@@ -956,7 +956,7 @@ namespace LED_VALLAVIO
             SkinEngine.Active = true;
         }
 
-        private void maxOSToolStripMenuItem_Click(object sender, EventArgs e)
+        private void macOSToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SkinEngine.SkinFile = Skins[22];
             SkinEngine.Active = true;
@@ -964,42 +964,42 @@ namespace LED_VALLAVIO
 
 
         }
-        private void 绿ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 灰色ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SkinEngine.SkinFile = Skins[60];
             SkinEngine.Active = true;
 
         }
 
-        private void 蓝ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 粉色ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SkinEngine.SkinFile = Skins[31];
             SkinEngine.Active = true;
 
         }
 
-        private void 等等ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 紫色ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SkinEngine.SkinFile = Skins[66];
             SkinEngine.Active = true;
 
         }
 
-        private void 方法ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void mSNToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SkinEngine.SkinFile = Skins[33];
             SkinEngine.Active = true;
 
         }
 
-        private void 嗯嗯ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 科技黑ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SkinEngine.SkinFile = Skins[51];
             SkinEngine.Active = true;
 
         }
 
-        private void 多大ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 波浪ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SkinEngine.SkinFile = Skins[66];
             SkinEngine.Active = true;

@@ -19,8 +19,8 @@ public class OtherTests : LedTestBase
         Assert.Equal(72, skins.Count);
         SkinEngine engine = Field<SkinEngine>(form, "SkinEngine");
         Dictionary<string, int> entries = new Dictionary<string, int> {
-            { "toolStripMenuItem1_Click", 34 }, { "maxOSToolStripMenuItem_Click", 22 }, { "绿ToolStripMenuItem_Click", 60 }, { "蓝ToolStripMenuItem_Click", 31 },
-            { "等等ToolStripMenuItem_Click", 66 }, { "方法ToolStripMenuItem_Click", 33 }, { "嗯嗯ToolStripMenuItem_Click", 51 }, { "多大ToolStripMenuItem_Click", 66 } };
+            { "默认ToolStripMenuItem_Click", 34 }, { "macOSToolStripMenuItem_Click", 22 }, { "灰色ToolStripMenuItem_Click", 60 }, { "粉色ToolStripMenuItem_Click", 31 },
+            { "紫色ToolStripMenuItem_Click", 66 }, { "mSNToolStripMenuItem_Click", 33 }, { "科技黑ToolStripMenuItem_Click", 51 }, { "波浪ToolStripMenuItem_Click", 66 } };
         foreach (KeyValuePair<string, int> entry in entries)
         {
             engine.Active = false;
