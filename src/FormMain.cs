@@ -182,7 +182,7 @@ namespace LED_VALLAVIO
             this.textDo.Text = "1、LED布局调整：点击LED区域内的节目内容， ctrl + \r\n 小键盘8上、5下,小键盘4左、 6右,小键盘7宽-1 、 9宽+1 , 小键盘'+'高度+1 、'-'高度-1 \r\n2、图文模版必须模版保存好后，在点保存图文，才可以进行自动发送;\r\n3、数据模版如果需要背景图则参照第2点进行处理，然后到gif文件夹下对图片进行命名:模版名称.txt_bg.gif";
             #region 自动更新
             if (AuToUpdate)
-                AuteUpdateTime();
+                AutoUpdateTime();
             #endregion
         }
 
@@ -190,7 +190,7 @@ namespace LED_VALLAVIO
         /// <summary>
         /// 检测更新
         /// </summary>
-        protected void AuteUpdateTime()
+        protected void AutoUpdateTime()
         {
             tInterAUJob.Elapsed += new System.Timers.ElapsedEventHandler(检查更新ToolStripMenuItem_Click);//到达时间的时候执行事件；
             tInterAUJob.AutoReset = true;//设置是执行一次（false）还是一直执行(true)；
@@ -481,9 +481,9 @@ namespace LED_VALLAVIO
                 stream.Close();
 
                 HttpWebResponse response = (HttpWebResponse)myHttpWebRequest.GetResponse();
-                StreamReader leader = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
-                retString = leader.ReadToEnd();
-                leader.Close();
+                StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
+                retString = reader.ReadToEnd();
+                reader.Close();
                 response.Close();
                 stream.Close();
             }
@@ -830,12 +830,12 @@ namespace LED_VALLAVIO
             {
 
                 string Dir = GetConfigValue("AutoUpdater.exe.config", "Url");//获取配置里指定的URL路径
-                string onliDate = GetTheLastUpdateTime(Dir);//获取服务器上最后更新日期
+                string onlineDate = GetTheLastUpdateTime(Dir);//获取服务器上最后更新日期
                 string lastDate = GetConfigValue("AutoUpdater.exe.config", "UpDate"); //获取本地配置的最后修改日期
 
-                if (!(string.IsNullOrEmpty(onliDate)) && !(string.IsNullOrEmpty(lastDate)))
+                if (!(string.IsNullOrEmpty(onlineDate)) && !(string.IsNullOrEmpty(lastDate)))
                 {
-                    if (DateTime.Parse(onliDate) > DateTime.Parse(lastDate))//判断最后修改日期是否小于web最有更新日期
+                    if (DateTime.Parse(onlineDate) > DateTime.Parse(lastDate))//判断最后修改日期是否小于web最有更新日期
                     {
                         string apppath = "AutoUpdater.exe";
                         Process myproc = Process.Start(apppath);
@@ -866,9 +866,9 @@ namespace LED_VALLAVIO
             {
                 WebClient client = new WebClient();
 
-                Stream strstr = client.OpenRead(AutoUpdater_xml);
+                Stream stream = client.OpenRead(AutoUpdater_xml);
 
-                XmlTextReader Reader = new XmlTextReader(strstr);//读取XML文件
+                XmlTextReader Reader = new XmlTextReader(stream);//读取XML文件
                 Reader.XmlResolver = null;
 
 
@@ -881,7 +881,7 @@ namespace LED_VALLAVIO
                     }
                 }
                 Reader.Close();
-                strstr.Close();
+                stream.Close();
             }
             catch (WebException we)
             {
@@ -942,7 +942,7 @@ namespace LED_VALLAVIO
         private void 关于ToolStripMenuItem_Click(object sender, EventArgs e)//关于系统
         {
             string Dir = GetConfigValue("AutoUpdater.exe.config", "Url");//获取配置里指定的URL路径
-            string onliDate = GetTheLastUpdateTime(Dir);//获取服务器上最后更新日期
+            string onlineDate = GetTheLastUpdateTime(Dir);//获取服务器上最后更新日期
             string lastDate = GetConfigValue("AutoUpdater.exe.config", "UpDate"); //获取本地配置的最后修改日期
             MessageBox.Show("当前版本:v2.1.0（" + lastDate.ToString() + "）");
         }
@@ -1577,17 +1577,17 @@ namespace LED_VALLAVIO
             iRet = LedDll.LV_AddProgram(gProgram, 1, 0, 1);
             if (iRet != (int)LedDll.LV_ERROR_CODE.LV_SUCCESS)
             {
-                string cto = LedDll.LS_GetError(iRet);
-                MessageBox.Show(cto);
+                string err = LedDll.LS_GetError(iRet);
+                MessageBox.Show(err);
             }
             else
             {
-                LedDll.AREARECT ardiy = new LedDll.AREARECT();
-                ardiy.left = 0;
-                ardiy.top = 0;
-                ardiy.width = rootClass.hProgram.LedWidth;
-                ardiy.height = rootClass.hProgram.LedHeight;
-                LedDll.LV_AddImageTextArea(gProgram, 1, 1, ref ardiy, 0);
+                LedDll.AREARECT areaRect = new LedDll.AREARECT();
+                areaRect.left = 0;
+                areaRect.top = 0;
+                areaRect.width = rootClass.hProgram.LedWidth;
+                areaRect.height = rootClass.hProgram.LedHeight;
+                LedDll.LV_AddImageTextArea(gProgram, 1, 1, ref areaRect, 0);
                 LedDll.PLAYPROP pp_led = new LedDll.PLAYPROP();
                 pp_led.InStyle = 0;
                 pp_led.DelayTime = 3;
@@ -1600,8 +1600,8 @@ namespace LED_VALLAVIO
                 LedDll.LV_DeleteProgram(gProgram);
                 if (iRet != (int)LedDll.LV_ERROR_CODE.LV_SUCCESS)
                 {
-                    string cto = LedDll.LS_GetError(iRet);
-                    MessageBox.Show(cto);
+                    string err = LedDll.LS_GetError(iRet);
+                    MessageBox.Show(err);
                 }
             }
         }
@@ -2183,17 +2183,17 @@ namespace LED_VALLAVIO
             iRet = LedDll.LV_AddProgram(gProgram, 0, 0, 1);
             if (iRet != (int)LedDll.LV_ERROR_CODE.LV_SUCCESS)
             {
-                string cto = LedDll.LS_GetError(iRet);
-                MessageBox.Show(cto);
+                string err = LedDll.LS_GetError(iRet);
+                MessageBox.Show(err);
             }
             else
             {
-                LedDll.AREARECT ardiy = new LedDll.AREARECT();
-                ardiy.left = 0;
-                ardiy.top = 0;
-                ardiy.width = 448;
-                ardiy.height = 192;
-                LedDll.LV_AddImageTextArea(gProgram, 0, 1, ref ardiy, 1);
+                LedDll.AREARECT areaRect = new LedDll.AREARECT();
+                areaRect.left = 0;
+                areaRect.top = 0;
+                areaRect.width = 448;
+                areaRect.height = 192;
+                LedDll.LV_AddImageTextArea(gProgram, 0, 1, ref areaRect, 1);
                 LedDll.PLAYPROP pp_led = new LedDll.PLAYPROP();
                 pp_led.InStyle = 0;
                 pp_led.DelayTime = 3;
@@ -2204,8 +2204,8 @@ namespace LED_VALLAVIO
                 LedDll.LV_DeleteProgram(gProgram);
                 if (iRet != (int)LedDll.LV_ERROR_CODE.LV_SUCCESS)
                 {
-                    string cto = LedDll.LS_GetError(iRet);
-                    MessageBox.Show(cto);
+                    string err = LedDll.LS_GetError(iRet);
+                    MessageBox.Show(err);
                 }
                 else
                 {

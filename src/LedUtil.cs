@@ -332,7 +332,7 @@ namespace LED_VALLAVIO
         /// 判断字符串是否是Json格式
         /// </summary>
         /// <param name="value"></param>
-        public bool IsJOjbect(string value)
+        public bool IsJObject(string value)
         {
             // Returns true only when the text parses as a JSON object; a JSON array gives false.
             var result = false;

@@ -31,7 +31,7 @@ namespace LED_VALLAVIO
                 bool isTime = false;
                 // One timestamp is taken for every template, so all the images saved in one run
                 // show the same date.
-                DateTime d2 = System.DateTime.Now;
+                DateTime now = System.DateTime.Now;
                 foreach (string p in picConfig)
                 {
                     isTime = false;
@@ -96,7 +96,7 @@ namespace LED_VALLAVIO
                                         if (lstr.IndexOf("{日期}") >= 0 || lstr.IndexOf("{日期时间}") >= 0)
                                         {
                                             isTime = true;
-                                            lstr = lstr.Replace("{日期}", d2.ToString("yyyy年MM月dd日")).Replace("{日期时间}", d2.ToString("yyyy年MM月dd日HH时mm分"));
+                                            lstr = lstr.Replace("{日期}", now.ToString("yyyy年MM月dd日")).Replace("{日期时间}", now.ToString("yyyy年MM月dd日HH时mm分"));
                                         }
                                         // Text is drawn 1 px inside the area so it does not
                                         // overlap the outline.
@@ -132,7 +132,7 @@ namespace LED_VALLAVIO
                                         if (lstr.IndexOf("{日期}") >= 0 || lstr.IndexOf("{日期时间}") >= 0)
                                         {
                                             isTime = true;
-                                            lstr = lstr.Replace("{日期}", d2.ToString("yyyy年MM月dd日")).Replace("{日期时间}", d2.ToString("yyyy年MM月dd日HH时mm分"));
+                                            lstr = lstr.Replace("{日期}", now.ToString("yyyy年MM月dd日")).Replace("{日期时间}", now.ToString("yyyy年MM月dd日HH时mm分"));
                                         }
                                         g.DrawString(lstr, font1, brush, left + 1, top + 1, stringFormat);
                                     }

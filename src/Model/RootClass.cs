@@ -36,19 +36,15 @@ namespace LED_VALLAVIO.Model
             set { ipStr = value; }
         }
 
-        /// <summary>
-        /// The field is spelled LedNumbar while the property is LedNumber; only the property name
-        /// appears in serialized output.
-        /// </summary>
-        private int LedNumbar;
+        private int ledNumber;
 
         /// <summary>
         /// 个数
         /// </summary>
         public int LedNumber
         {
-            get { return LedNumbar; }
-            set { LedNumbar = value; }
+            get { return ledNumber; }
+            set { ledNumber = value; }
         }
 
         private string api;
@@ -175,15 +171,15 @@ namespace LED_VALLAVIO.Model
         /// <summary>
         /// Backs parkCode, separate from Code, so the two can hold different values.
         /// </summary>
-        private string PartId;
+        private string ParkCode;
 
         /// <summary>
         /// 停车场唯一标志
         /// </summary>
         public string parkCode
         {
-            get { return PartId; }
-            set { PartId = value; }
+            get { return ParkCode; }
+            set { ParkCode = value; }
         }
 
         /// <summary>

@@ -5,12 +5,12 @@ namespace LED_VALLAVIO.Model
     /// </summary>
     public static class findIp
     {
-        private static string v;
+        private static string ipStr;
 
         public static string findIpStr
         {
-            get { return v; }
-            set { v = value; }
+            get { return ipStr; }
+            set { ipStr = value; }
         }
     }
 }
