@@ -153,7 +153,7 @@ namespace LED_VALLAVIO
             {
                 // A template is pre-checked when its file name exactly matches an entry of the
                 // comma-separated modelList. Duplicate entries make SingleOrDefault throw.
-                var selectItem = modelList.Split(',').Where(c => c.ToString().Equals(FileCkListBox.Items[i].ToString())).SingleOrDefault();
+                var selectItem = modelList.Split(',').Where(c => c.Equals(FileCkListBox.Items[i].ToString())).SingleOrDefault();
                 if (selectItem != null)
                 {
                     FileCkListBox.SetItemChecked(i, true);
@@ -177,7 +177,6 @@ namespace LED_VALLAVIO
             if (LEDInter)
             {
                 InitInterJob_LED();
-                DateTime dt = DateTime.Now;
             }
             this.textDo.Text = "1、LED布局调整：点击LED区域内的节目内容， ctrl + \r\n 小键盘8上、5下,小键盘4左、 6右,小键盘7宽-1 、 9宽+1 , 小键盘'+'高度+1 、'-'高度-1 \r\n2、图文模版必须模版保存好后，在点保存图文，才可以进行自动发送;\r\n3、数据模版如果需要背景图则参照第2点进行处理，然后到gif文件夹下对图片进行命名:模版名称.txt_bg.gif";
             #region 自动更新
@@ -213,10 +212,8 @@ namespace LED_VALLAVIO
 
                 string filepath = "template";
                 DirectoryInfo TheFolder = new DirectoryInfo(filepath);
-                FileInfo NextFile;
-                foreach (FileInfo NextFile_loopVariable in TheFolder.GetFiles("*.txt"))
+                foreach (FileInfo NextFile in TheFolder.GetFiles("*.txt"))
                 {
-                    NextFile = NextFile_loopVariable;
                     FileCkListBox.Items.Add(NextFile.Name);
                 }
                 if (LedUtil.GetAppConfig("dmKey") != null)
@@ -436,8 +433,7 @@ namespace LED_VALLAVIO
             }
             // A "----" gap is placed before the total. Every dash in the result then becomes a
             // space, so padding and gaps all show as blanks on the board.
-            string cc = str1.ToString() + StrSection.ToString() + "----" + Total.ToString();
-            return cc.Replace("-", " ").ToString();
+            return (str1 + StrSection + "----" + Total.ToString()).Replace("-", " ");
         }
 
         /// <summary>
@@ -453,7 +449,7 @@ namespace LED_VALLAVIO
             int cnEnLength = gb2312.GetByteCount(strTemp.ToString());
             if (cnEnLength % 2 != 0)//如果是单数
             {
-                strTemp.AppendFormat("-", false);
+                strTemp.Append("-");
             }
             cnEnLength = gb2312.GetByteCount(strTemp.ToString());
             // Each pass adds one dash on each side, so the byte count grows by 2.
@@ -463,8 +459,7 @@ namespace LED_VALLAVIO
                 strTemp.Append("-");
                 cnEnLength = cnEnLength + 2;
             }
-            retStr = strTemp.ToString();
-            return retStr;
+            return strTemp.ToString();
         }
         /// <summary>
         /// POST和GET参数传递
@@ -578,8 +573,7 @@ namespace LED_VALLAVIO
             {
                 MessageBox.Show(ex.Message);
             }
-            RootClass rc = new RootClass();
-            rc = JsonConvert.DeserializeObject<RootClass>(json);
+            RootClass rc = JsonConvert.DeserializeObject<RootClass>(json);
 
         }
         private void FileList_SelectedIndexChanged(object sender, EventArgs e)
@@ -774,10 +768,10 @@ namespace LED_VALLAVIO
                         for (int j = 0; j < rc.TextAreaList[i].AddText.Count; j++)
                             if (rc.TextAreaList[i].AddText[j].AddString.Equals("{班组}") || rc.TextAreaList[i].AddText[j].AddString.Equals("{工种}") || rc.TextAreaList[i].AddText[j].AddString.Equals("{参建}"))
                             {
-                                rc.TextAreaList[i].AddText[j].FontProp.FontSize = int.Parse(FontSize.Text.ToString());
-                                rc.TextAreaList[i].AddText[j].nAlignment = nAlignment.Text.ToString() == "左对齐" ? 0 : nAlignment.SelectedItem.ToString() == "右对齐" ? 1 : nAlignment.SelectedItem.ToString() == "水平居中" ? 2 : 3;
-                                rc.TextAreaList[i].AddText[j].IsVCenter = IsVCenter.Text.ToString() == "垂直居中" ? 1 : 0;
-                                rc.TextAreaList[i].AddText[j].FontProp.FontBold = FontBold.Text.ToString() == "加粗" ? 1 : 0;
+                                rc.TextAreaList[i].AddText[j].FontProp.FontSize = int.Parse(FontSize.Text);
+                                rc.TextAreaList[i].AddText[j].nAlignment = nAlignment.Text == "左对齐" ? 0 : nAlignment.SelectedItem.ToString() == "右对齐" ? 1 : nAlignment.SelectedItem.ToString() == "水平居中" ? 2 : 3;
+                                rc.TextAreaList[i].AddText[j].IsVCenter = IsVCenter.Text == "垂直居中" ? 1 : 0;
+                                rc.TextAreaList[i].AddText[j].FontProp.FontBold = FontBold.Text == "加粗" ? 1 : 0;
                                 rc.TextAreaList[i].AddText[j].PlayProp.InStyle = int.Parse(stuntBox.SelectedItem.ToString().Split('=')[0]);
                             }
                     }
@@ -838,14 +832,14 @@ namespace LED_VALLAVIO
                     if (DateTime.Parse(onlineDate) > DateTime.Parse(lastDate))//判断最后修改日期是否小于web最有更新日期
                     {
                         string apppath = "AutoUpdater.exe";
-                        Process myproc = Process.Start(apppath);
+                        Process.Start(apppath);
                         System.Environment.Exit(0);
                     }
                 }
             }
             catch (Exception ex)
             {
-                LogManage.WriteLog(string.Format("开启自动更新异常，异常信息如下:\r\n Message" + ex.Message + "\r\n StackTrace" + ex.StackTrace)); ;
+                LogManage.WriteLog(string.Format("开启自动更新异常，异常信息如下:\r\n Message" + ex.Message + "\r\n StackTrace" + ex.StackTrace));
             }
             finally
             {
@@ -944,7 +938,7 @@ namespace LED_VALLAVIO
             string Dir = GetConfigValue("AutoUpdater.exe.config", "Url");//获取配置里指定的URL路径
             string onlineDate = GetTheLastUpdateTime(Dir);//获取服务器上最后更新日期
             string lastDate = GetConfigValue("AutoUpdater.exe.config", "UpDate"); //获取本地配置的最后修改日期
-            MessageBox.Show("当前版本:v2.1.0（" + lastDate.ToString() + "）");
+            MessageBox.Show("当前版本:v2.1.0（" + lastDate + "）");
         }
 
         #region 更换皮肤
@@ -1043,18 +1037,11 @@ namespace LED_VALLAVIO
             try
             {
                 JObject hjson = JObject.Parse(json);
-                string LedStr = "";
-                string postJsonStr = "";
-                PostData pdata = null;
-                if (((Object)hjson["length"]).ToString().Replace('"'.ToString(), "") == "0")
-                {
-                    postJsonStr = "";
-                }
                 // The query string is built from the raw template JSON. JToken.ToString() puts
                 // quotes around strings, and those are stripped. The values are not URL-encoded.
-                string apiStr = ((Object)hjson["LedApi"]).ToString().Replace('"'.ToString(), "") + "?apikey=" + ((Object)hjson["ApiKey"]).ToString().Replace('"'.ToString(), "") + "&type=" + ((Object)hjson["type"]).ToString().Replace('"'.ToString(), "") + "&ecode=" + ((Object)hjson["Code"]).ToString().Replace('"'.ToString(), "") + "&length=" + ((Object)hjson["length"]).ToString().Replace('"'.ToString(), "");
+                string apiStr = hjson["LedApi"].ToString().Replace("\"", "") + "?apikey=" + hjson["ApiKey"].ToString().Replace("\"", "") + "&type=" + hjson["type"].ToString().Replace("\"", "") + "&ecode=" + hjson["Code"].ToString().Replace("\"", "") + "&length=" + hjson["length"].ToString().Replace("\"", "");
                 string returnResult = GenHttp(apiStr);
-                MessageBox.Show(returnResult == null ? "获取数据有误,请检查接口地址是否正确:" + apiStr : returnResult.ToString());
+                MessageBox.Show(returnResult == null ? "获取数据有误,请检查接口地址是否正确:" + apiStr : returnResult);
 
             }
             catch (Exception ex)
@@ -1206,8 +1193,7 @@ namespace LED_VALLAVIO
                 json = System.IO.File.ReadAllText(filePath);
                 Byte[] b = System.Text.Encoding.UTF8.GetBytes(json);
                 json = System.Text.Encoding.UTF8.GetString(b);
-                RootClass rc = new RootClass();
-                rc = JsonConvert.DeserializeObject<RootClass>(json);
+                RootClass rc = JsonConvert.DeserializeObject<RootClass>(json);
                 rc.IpStr = IpStr.Text;
                 rc.hProgram.LedWidth = int.Parse(width.Text);
                 rc.hProgram.LedHeight = int.Parse(height.Text);
@@ -1293,8 +1279,8 @@ namespace LED_VALLAVIO
                         p = new Pen(Color.White, 1f);
                         gg.DrawRectangle(p, atai.AreaRect.left * rootClass.hProgram.LedWidth / 100, atai.AreaRect.top * rootClass.hProgram.LedHeight / 100, atai.AreaRect.width * rootClass.hProgram.LedWidth / 100, atai.AreaRect.height * rootClass.hProgram.LedHeight / 100);
                     }
-                    left = float.Parse((atai.AreaRect.left * rootClass.hProgram.LedWidth / 100) + "");
-                    top = float.Parse((atai.AreaRect.top * rootClass.hProgram.LedHeight / 100) + "");
+                    left = atai.AreaRect.left * rootClass.hProgram.LedWidth / 100;
+                    top = atai.AreaRect.top * rootClass.hProgram.LedHeight / 100;
 
                     if (atai.AddText.Count > 0)
                     {
@@ -1302,8 +1288,8 @@ namespace LED_VALLAVIO
                         str = atai.AddText[0].AddString;
                         // The preview swaps the date placeholders for today's values. The stored
                         // template keeps the placeholders.
-                        str = str.ToString().Replace("{日期}", DateTime.Today.ToString("yyyy年MM月dd日"));
-                        str = str.ToString().Replace("{日期时间}", DateTime.Now.ToString("yyyy年MM月dd日HH时mm分"));
+                        str = str.Replace("{日期}", DateTime.Today.ToString("yyyy年MM月dd日"));
+                        str = str.Replace("{日期时间}", DateTime.Now.ToString("yyyy年MM月dd日HH时mm分"));
                         e.Graphics.DrawString(str, f, drawb, left + 1, top + 1, drawf);
                     }
                 }
@@ -1325,16 +1311,16 @@ namespace LED_VALLAVIO
                         p = new Pen(Color.White, 1f);
                         gg.DrawRectangle(p, atai.AreaRect.left * rootClass.hProgram.LedWidth / 100, atai.AreaRect.top * rootClass.hProgram.LedHeight / 100, atai.AreaRect.width * rootClass.hProgram.LedWidth / 100, atai.AreaRect.height * rootClass.hProgram.LedHeight / 100);
                     }
-                    left = float.Parse((atai.AreaRect.left * rootClass.hProgram.LedWidth / 100) + "");
-                    top = float.Parse((atai.AreaRect.top * rootClass.hProgram.LedHeight / 100) + "");
+                    left = atai.AreaRect.left * rootClass.hProgram.LedWidth / 100;
+                    top = atai.AreaRect.top * rootClass.hProgram.LedHeight / 100;
 
                     if (atai.AddText.Count > 0)
                     {
 
                         f = new Font("思源黑体", atai.AddText[0].FontProp.FontSize);
                         str = atai.AddText[0].AddString;
-                        str = str.ToString().Replace("{日期}", DateTime.Today.ToString("yyyy年MM月dd日"));
-                        str = str.ToString().Replace("{日期时间}", DateTime.Now.ToString("yyyy年MM月dd日HH时mm分"));
+                        str = str.Replace("{日期}", DateTime.Today.ToString("yyyy年MM月dd日"));
+                        str = str.Replace("{日期时间}", DateTime.Now.ToString("yyyy年MM月dd日HH时mm分"));
                         e.Graphics.DrawString(str, f, drawb, left + 1, top + 1, drawf);
                     }
                 }
@@ -1354,8 +1340,7 @@ namespace LED_VALLAVIO
                     json = System.IO.File.ReadAllText(filePath);
                     Byte[] b = System.Text.Encoding.UTF8.GetBytes(json);
                     json = System.Text.Encoding.UTF8.GetString(b);
-                    RootClass rc = new RootClass();
-                    rc = JsonConvert.DeserializeObject<RootClass>(json);
+                    RootClass rc = JsonConvert.DeserializeObject<RootClass>(json);
                     rc.ApiKey = ApiKey.Text;
                     rc.Code = Code.Text;
                     rc.LedApi = LedApi.Text;
@@ -1461,8 +1446,8 @@ namespace LED_VALLAVIO
             int arCount = rootClass.AddTextArea.Count;
             if (jiemuListBox.SelectedItem != null)
             {
-                atai = rootClass.AddTextArea.Where(c => c.AreaNo.ToString() == jiemuListBox.SelectedItem.ToString().Split(new char[] { '-' })[0].ToString()).SingleOrDefault();
-                tali = rootClass.TextAreaList.Where(c => c.AreaNo.ToString() == jiemuListBox.SelectedItem.ToString().Split(new char[] { '-' })[0].ToString()).SingleOrDefault();
+                atai = rootClass.AddTextArea.Where(c => c.AreaNo.ToString() == jiemuListBox.SelectedItem.ToString().Split(new char[] { '-' })[0]).SingleOrDefault();
+                tali = rootClass.TextAreaList.Where(c => c.AreaNo.ToString() == jiemuListBox.SelectedItem.ToString().Split(new char[] { '-' })[0]).SingleOrDefault();
                 if (atai != null && (rootClass.AddTextArea != null && rootClass.AddTextArea.Count > 0 || jiemuListBox.SelectedItem.ToString().IndexOf("{数据}") == -1))
                 {
                     Area_No = getArea_No(areaList, Area_No);
@@ -1521,8 +1506,8 @@ namespace LED_VALLAVIO
             filePath = "template/" + FileCkListBox.SelectedItem;
             if (jiemuListBox.SelectedItem != null)
             {
-                atai = rootClass.AddTextArea.Where(c => c.AreaNo.ToString().Equals(jiemuListBox.SelectedItem.ToString().Split(new char[] { '-' })[0].ToString())).SingleOrDefault();
-                tali = rootClass.TextAreaList.Where(c => c.AreaNo.ToString().Equals(jiemuListBox.SelectedItem.ToString().Split(new char[] { '-' })[0].ToString())).SingleOrDefault();
+                atai = rootClass.AddTextArea.Where(c => c.AreaNo.ToString().Equals(jiemuListBox.SelectedItem.ToString().Split(new char[] { '-' })[0])).SingleOrDefault();
+                tali = rootClass.TextAreaList.Where(c => c.AreaNo.ToString().Equals(jiemuListBox.SelectedItem.ToString().Split(new char[] { '-' })[0])).SingleOrDefault();
                 if (atai != null)
                 {
                     rootClass.AddTextArea.Remove(atai);
@@ -1638,7 +1623,7 @@ namespace LED_VALLAVIO
                                 nAlignment.SelectedItem = rc.AddTextArea[i].AddText[0].nAlignment.ToString().Equals("0") ? "左对齐" : rc.AddTextArea[i].AddText[0].nAlignment.ToString() == "1" ? "右对齐" : rc.AddTextArea[i].AddText[0].nAlignment.ToString() == "2" ? "水平居中" : "单行文本";
                                 IsVCenter.SelectedItem = rc.AddTextArea[i].AddText[0].IsVCenter.ToString().Equals("0") ? "置顶" : "垂直居中";
                                 FontBold.SelectedItem = rc.AddTextArea[i].AddText[0].FontProp.FontBold.ToString() == "1" ? "加粗" : "不加粗";
-                                stuntBox.SelectedIndex = int.Parse(rc.AddTextArea[i].AddText[0].PlayProp.InStyle.ToString());
+                                stuntBox.SelectedIndex = rc.AddTextArea[i].AddText[0].PlayProp.InStyle;
                             }
                         }
                     }
@@ -1647,14 +1632,14 @@ namespace LED_VALLAVIO
                         if (rc.AddTextArea[i].AddClock.Count > 0)
                         {
                             FontSize.SelectedItem = rc.AddTextArea[i].AddClock[0].FontSize.ToString();
-                            IsShowYear.Checked = rc.AddTextArea[i].AddClock[0].IsShowYear.ToString().Equals("1") ? true : false;
-                            IsShowMonth.Checked = rc.AddTextArea[i].AddClock[0].IsShowMonth.ToString().Equals("1") ? true : false;
-                            IsShowDay.Checked = rc.AddTextArea[i].AddClock[0].IsShowDay.ToString().Equals("1") ? true : false;
-                            IsShowHour.Checked = rc.AddTextArea[i].AddClock[0].IsShowHour.ToString().Equals("1") ? true : false;
-                            IsShowMinute.Checked = rc.AddTextArea[i].AddClock[0].IsShowMinute.ToString().Equals("1") ? true : false;
-                            IsShowSecond.Checked = rc.AddTextArea[i].AddClock[0].IsShowSecond.ToString().Equals("1") ? true : false;
-                            IsShowWeek.Checked = rc.AddTextArea[i].AddClock[0].IsShowWeek.ToString().Equals("1") ? true : false;
-                            IsMutleLineShow.Checked = rc.AddTextArea[i].AddClock[0].IsMutleLineShow.ToString().Equals("1") ? true : false;
+                            IsShowYear.Checked = rc.AddTextArea[i].AddClock[0].IsShowYear == 1;
+                            IsShowMonth.Checked = rc.AddTextArea[i].AddClock[0].IsShowMonth == 1;
+                            IsShowDay.Checked = rc.AddTextArea[i].AddClock[0].IsShowDay == 1;
+                            IsShowHour.Checked = rc.AddTextArea[i].AddClock[0].IsShowHour == 1;
+                            IsShowMinute.Checked = rc.AddTextArea[i].AddClock[0].IsShowMinute == 1;
+                            IsShowSecond.Checked = rc.AddTextArea[i].AddClock[0].IsShowSecond == 1;
+                            IsShowWeek.Checked = rc.AddTextArea[i].AddClock[0].IsShowWeek == 1;
+                            IsMutleLineShow.Checked = rc.AddTextArea[i].AddClock[0].IsMutleLineShow == 1;
                         }
                     }
                     else if (TypeList.SelectedItem == ("宣传区域"))
@@ -1667,7 +1652,7 @@ namespace LED_VALLAVIO
                                 nAlignment.SelectedItem = rc.AddTextArea[i].AddText[0].nAlignment.ToString().Equals("0") ? "左对齐" : rc.AddTextArea[i].AddText[0].nAlignment.ToString() == "1" ? "右对齐" : rc.AddTextArea[i].AddText[0].nAlignment.ToString() == "2" ? "水平居中" : "单行文本";
                                 IsVCenter.SelectedItem = rc.AddTextArea[i].AddText[0].IsVCenter.ToString().Equals("0") ? "置顶" : "垂直居中";
                                 FontBold.SelectedItem = rc.AddTextArea[i].AddText[0].FontProp.FontBold.ToString() == "1" ? "加粗" : "不加粗";
-                                stuntBox.SelectedIndex = int.Parse(rc.AddTextArea[i].AddText[0].PlayProp.InStyle.ToString());
+                                stuntBox.SelectedIndex = rc.AddTextArea[i].AddText[0].PlayProp.InStyle;
                             }
                         }
                     }
@@ -1681,7 +1666,7 @@ namespace LED_VALLAVIO
                                 nAlignment.SelectedItem = rc.AddTextArea[i].AddText[0].nAlignment.ToString().Equals("0") ? "左对齐" : rc.AddTextArea[i].AddText[0].nAlignment.ToString() == "1" ? "右对齐" : rc.AddTextArea[i].AddText[0].nAlignment.ToString() == "2" ? "水平居中" : "单行文本";
                                 IsVCenter.SelectedItem = rc.AddTextArea[i].AddText[0].IsVCenter.ToString().Equals("0") ? "置顶" : "垂直居中";
                                 FontBold.SelectedItem = rc.AddTextArea[i].AddText[0].FontProp.FontBold.ToString() == "1" ? "加粗" : "不加粗";
-                                stuntBox.SelectedIndex = int.Parse(rc.AddTextArea[i].AddText[0].PlayProp.InStyle.ToString());
+                                stuntBox.SelectedIndex = rc.AddTextArea[i].AddText[0].PlayProp.InStyle;
                             }
                         }
                     }
@@ -1695,7 +1680,7 @@ namespace LED_VALLAVIO
                                 nAlignment.SelectedItem = rc.AddTextArea[i].AddText[0].nAlignment.ToString().Equals("0") ? "左对齐" : rc.AddTextArea[i].AddText[0].nAlignment.ToString() == "1" ? "右对齐" : rc.AddTextArea[i].AddText[0].nAlignment.ToString() == "2" ? "水平居中" : "单行文本";
                                 IsVCenter.SelectedItem = rc.AddTextArea[i].AddText[0].IsVCenter.ToString().Equals("0") ? "置顶" : "垂直居中";
                                 FontBold.SelectedItem = rc.AddTextArea[i].AddText[0].FontProp.FontBold.ToString() == "1" ? "加粗" : "不加粗";
-                                stuntBox.SelectedIndex = int.Parse(rc.AddTextArea[i].AddText[0].PlayProp.InStyle.ToString());
+                                stuntBox.SelectedIndex = rc.AddTextArea[i].AddText[0].PlayProp.InStyle;
                             }
                         }
                     }
@@ -1716,7 +1701,7 @@ namespace LED_VALLAVIO
                                     nAlignment.SelectedItem = rc.TextAreaList[i].AddText[0].nAlignment.ToString().Equals("0") ? "左对齐" : rc.TextAreaList[i].AddText[0].nAlignment.ToString() == "1" ? "右对齐" : rc.TextAreaList[i].AddText[0].nAlignment.ToString() == "2" ? "水平居中" : "单行文本";
                                     IsVCenter.SelectedItem = rc.TextAreaList[i].AddText[0].IsVCenter.ToString().Equals("0") ? "置顶" : "垂直居中";
                                     FontBold.SelectedItem = rc.TextAreaList[i].AddText[0].FontProp.FontBold.ToString() == "1" ? "加粗" : "不加粗";
-                                    stuntBox.SelectedIndex = int.Parse(rc.TextAreaList[i].AddText[0].PlayProp.InStyle.ToString());
+                                    stuntBox.SelectedIndex = rc.TextAreaList[i].AddText[0].PlayProp.InStyle;
                                 }
                             }
                         }
@@ -1730,7 +1715,7 @@ namespace LED_VALLAVIO
                                     nAlignment.SelectedItem = rc.TextAreaList[i].AddText[0].nAlignment.ToString().Equals("0") ? "左对齐" : rc.TextAreaList[i].AddText[0].nAlignment.ToString() == "1" ? "右对齐" : rc.TextAreaList[i].AddText[0].nAlignment.ToString() == "2" ? "水平居中" : "单行文本";
                                     IsVCenter.SelectedItem = rc.TextAreaList[i].AddText[0].IsVCenter.ToString().Equals("0") ? "置顶" : "垂直居中";
                                     FontBold.SelectedItem = rc.TextAreaList[i].AddText[0].FontProp.FontBold.ToString() == "1" ? "加粗" : "不加粗";
-                                    stuntBox.SelectedIndex = int.Parse(rc.TextAreaList[i].AddText[0].PlayProp.InStyle.ToString());
+                                    stuntBox.SelectedIndex = rc.TextAreaList[i].AddText[0].PlayProp.InStyle;
                                 }
                             }
                         }
@@ -1784,9 +1769,9 @@ namespace LED_VALLAVIO
 
             if (jiemuListBox.SelectedItem != null)
             {
-                atai = rootClass.AddTextArea.Where(c => c.AreaNo.ToString() == jiemuListBox.SelectedItem.ToString().Split(new char[] { '-' })[0].ToString()).SingleOrDefault();
+                atai = rootClass.AddTextArea.Where(c => c.AreaNo.ToString() == jiemuListBox.SelectedItem.ToString().Split(new char[] { '-' })[0]).SingleOrDefault();
 
-                tali = rootClass.TextAreaList.Where(c => c.AreaNo.ToString() == jiemuListBox.SelectedItem.ToString().Split(new char[] { '-' })[0].ToString()).SingleOrDefault();
+                tali = rootClass.TextAreaList.Where(c => c.AreaNo.ToString() == jiemuListBox.SelectedItem.ToString().Split(new char[] { '-' })[0]).SingleOrDefault();
 
                 //索引
                 jiemuIndex = jiemuListBox.SelectedIndex;
@@ -1893,12 +1878,12 @@ namespace LED_VALLAVIO
             int arCount = rootClass.AddTextArea.Count;
             if (jiemuListBox.SelectedItem != null)
             {
-                atai = rootClass.AddTextArea.Where(c => c.AreaNo.ToString() == jiemuListBox.SelectedItem.ToString().Split(new char[] { '-' })[0].ToString()).SingleOrDefault();
-                tali = rootClass.TextAreaList.Where(c => c.AreaNo.ToString() == jiemuListBox.SelectedItem.ToString().Split(new char[] { '-' })[0].ToString()).SingleOrDefault();
+                atai = rootClass.AddTextArea.Where(c => c.AreaNo.ToString() == jiemuListBox.SelectedItem.ToString().Split(new char[] { '-' })[0]).SingleOrDefault();
+                tali = rootClass.TextAreaList.Where(c => c.AreaNo.ToString() == jiemuListBox.SelectedItem.ToString().Split(new char[] { '-' })[0]).SingleOrDefault();
                 if (rootClass.AddTextArea != null && rootClass.AddTextArea.Count > 0 && atai != null)
                 {
                     //修改help给区域文本赋值并保存
-                    atai.AddText[0].AddString = areaStr.Text.ToString();
+                    atai.AddText[0].AddString = areaStr.Text;
                     //移除原区域
                     rootClass.AddTextArea.Remove(atai);
                     //如果要增减的是数据文本，则纳入数据区域集合管理
@@ -1934,10 +1919,9 @@ namespace LED_VALLAVIO
                 else if (rootClass.TextAreaList != null && rootClass.TextAreaList.Count > 0 && tali != null)
                 {
                     //修改help给区域文本赋值并保存
-                    tali.AddText[0].AddString = areaStr.Text.ToString();
+                    tali.AddText[0].AddString = areaStr.Text;
                     //移除原区域
                     rootClass.TextAreaList.Remove(tali);
-                    int index = jiemuListBox.SelectedItem.ToString().IndexOf("{数据}");
                     //如果要增减的是数据文本，则纳入数据区域集合管理
                     if (tali.AddText[0].AddString.IndexOf("{数据}") == -1)
                     {
@@ -2044,8 +2028,8 @@ namespace LED_VALLAVIO
             int arCount = rootClass.AddTextArea.Count;
             if (jiemuListBox.SelectedItem != null)
             {
-                atai = rootClass.AddTextArea.Where(c => c.AreaNo.ToString() == jiemuListBox.SelectedItem.ToString().Split(new char[] { '-' })[0].ToString()).SingleOrDefault();
-                tali = rootClass.TextAreaList.Where(c => c.AreaNo.ToString() == jiemuListBox.SelectedItem.ToString().Split(new char[] { '-' })[0].ToString()).SingleOrDefault();
+                atai = rootClass.AddTextArea.Where(c => c.AreaNo.ToString() == jiemuListBox.SelectedItem.ToString().Split(new char[] { '-' })[0]).SingleOrDefault();
+                tali = rootClass.TextAreaList.Where(c => c.AreaNo.ToString() == jiemuListBox.SelectedItem.ToString().Split(new char[] { '-' })[0]).SingleOrDefault();
                 if (atai != null)
                 {
                     atai.AreaRect.left = atai.AreaRect.left + x;
@@ -2144,8 +2128,8 @@ namespace LED_VALLAVIO
         /// </summary>
         private void Panel_Click(object sender, EventArgs e)
         {
-            var atai = rootClass.AddTextArea.Where(c => int.Parse(c.AreaRect.left.ToString()) < P_B_X && int.Parse(c.AreaRect.top.ToString()) < P_B_Y && (int.Parse(c.AreaRect.width.ToString()) + int.Parse(c.AreaRect.left.ToString())) > P_B_X && (int.Parse(c.AreaRect.top.ToString()) + int.Parse(c.AreaRect.height.ToString())) > P_B_Y).FirstOrDefault();
-            var tali = rootClass.TextAreaList.Where(c => int.Parse(c.AreaRect.left.ToString()) < P_B_X && int.Parse(c.AreaRect.top.ToString()) < P_B_Y && (int.Parse(c.AreaRect.width.ToString()) + int.Parse(c.AreaRect.left.ToString())) > P_B_X && (int.Parse(c.AreaRect.top.ToString()) + int.Parse(c.AreaRect.height.ToString())) > P_B_Y).FirstOrDefault();
+            var atai = rootClass.AddTextArea.Where(c => c.AreaRect.left < P_B_X && c.AreaRect.top < P_B_Y && (c.AreaRect.width + c.AreaRect.left) > P_B_X && (c.AreaRect.top + c.AreaRect.height) > P_B_Y).FirstOrDefault();
+            var tali = rootClass.TextAreaList.Where(c => c.AreaRect.left < P_B_X && c.AreaRect.top < P_B_Y && (c.AreaRect.width + c.AreaRect.left) > P_B_X && (c.AreaRect.top + c.AreaRect.height) > P_B_Y).FirstOrDefault();
             if (atai != null)
             {
                 jiemuListBox.SelectedIndex = jiemuListBox.Items.IndexOf(atai.AreaNo + "-" + atai.AddText[0].AddString);

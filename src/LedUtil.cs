@@ -24,8 +24,7 @@ namespace LED_VALLAVIO
             // caller gets back the unchanged ConfigStr.
             try
             {
-                LED_VALLAVIO.Model.RootClass rootObj = new LED_VALLAVIO.Model.RootClass();
-                rootObj = Newtonsoft.Json.JsonConvert.DeserializeObject<LED_VALLAVIO.Model.RootClass>(ConfigStr);
+                LED_VALLAVIO.Model.RootClass rootObj = Newtonsoft.Json.JsonConvert.DeserializeObject<LED_VALLAVIO.Model.RootClass>(ConfigStr);
                 LED_VALLAVIO.Model.AddTextItem addTextItem = new LED_VALLAVIO.Model.AddTextItem();
                 addTextItem.AddString = AddString;
                 // The new item copies its styling from the first text item of the area, so AddText
@@ -67,7 +66,7 @@ namespace LED_VALLAVIO
             {
                 LED_VALLAVIO.Model.RootClass rootObj = Newtonsoft.Json.JsonConvert.DeserializeObject<LED_VALLAVIO.Model.RootClass>(ConfigStr);
 
-                string time = System.DateTime.Now.ToLongDateString().ToString();
+                string time = System.DateTime.Now.ToLongDateString();
 
                 // Keys holding summary values are taken out of dicData so that only the data lines
                 // remain for grouping below.
@@ -75,32 +74,32 @@ namespace LED_VALLAVIO
                 if (dicAll.ContainsKey("GuanLi"))
                 {
                     if (dicData.ContainsKey("GuanLi")) { dicData.Remove("GuanLi"); }
-                    ConfigStr = ConfigStr.ToString().Replace("{管理}", dicAll["GuanLi"].ToString());
+                    ConfigStr = ConfigStr.Replace("{管理}", dicAll["GuanLi"].ToString());
                 }
                 if (dicAll.ContainsKey("JianLi"))
                 {
                     if (dicData.ContainsKey("JianLi")) { dicData.Remove("JianLi"); }
-                    ConfigStr = ConfigStr.ToString().Replace("{监理}", dicAll["JianLi"].ToString());
+                    ConfigStr = ConfigStr.Replace("{监理}", dicAll["JianLi"].ToString());
                 }
                 if (dicAll.ContainsKey("JinChang"))
                 {
                     if (dicData.ContainsKey("JinChang")) { dicData.Remove("JinChang"); }
-                    ConfigStr = ConfigStr.ToString().Replace("{进场}", dicAll["JinChang"].ToString());
+                    ConfigStr = ConfigStr.Replace("{进场}", dicAll["JinChang"].ToString());
                 }
                 if (dicAll.ContainsKey("ZaiChang"))
                 {
                     if (dicData.ContainsKey("ZaiChang")) { dicData.Remove("ZaiChang"); }
-                    ConfigStr = ConfigStr.ToString().Replace("{在场}", dicAll["ZaiChang"].ToString());
+                    ConfigStr = ConfigStr.Replace("{在场}", dicAll["ZaiChang"].ToString());
                 }
                 if (dicAll.ContainsKey("ChuChang"))
                 {
                     if (dicData.ContainsKey("ChuChang")) { dicData.Remove("ChuChang"); }
-                    ConfigStr = ConfigStr.ToString().Replace("{出场}", dicAll["ChuChang"].ToString());
+                    ConfigStr = ConfigStr.Replace("{出场}", dicAll["ChuChang"].ToString());
                 }
                 if (dicAll.ContainsKey("Total"))
                 {
                     if (dicData.ContainsKey("Total")) { dicData.Remove("Total"); }
-                    ConfigStr = ConfigStr.ToString().Replace("{人数}", dicAll["Total"].ToString());
+                    ConfigStr = ConfigStr.Replace("{人数}", dicAll["Total"].ToString());
                 }
                 // DeptID is only removed from the data lines; it has no placeholder in the
                 // template.
@@ -108,17 +107,17 @@ namespace LED_VALLAVIO
                 if (dicAll.ContainsKey("RealInOut"))
                 {
                     if (dicData.ContainsKey("RealInOut")) { dicData.Remove("RealInOut"); }
-                    ConfigStr = ConfigStr.ToString().Replace("{进出人员}", dicAll["RealInOut"].ToString());
+                    ConfigStr = ConfigStr.Replace("{进出人员}", dicAll["RealInOut"].ToString());
                 }
                 else
                 {
                     // Without a RealInOut value the placeholder is cleared rather than left
                     // visible on the board.
-                    ConfigStr = ConfigStr.ToString().Replace("{进出人员}", "");
+                    ConfigStr = ConfigStr.Replace("{进出人员}", "");
                 }
                 // Company is read without a ContainsKey check; if it is missing the exception
                 // jumps to the catch and the data groups below are never filled.
-                ConfigStr = ConfigStr.ToString().Replace("{名称}", dicAll["Company"].ToString()).Replace("{时间}", time).Replace("{宣传}", XuanChuan.ToString());
+                ConfigStr = ConfigStr.Replace("{名称}", dicAll["Company"].ToString()).Replace("{时间}", time).Replace("{宣传}", XuanChuan.ToString());
 
                 StringBuilder sb = new StringBuilder();
                 // With groupData > 0 the lines are split evenly into at most groupData numbered
@@ -150,7 +149,7 @@ namespace LED_VALLAVIO
                         }
                         // The placeholder text is {数据组N}, where N is the page key and starts at 1;
                         // the doubled braces escape literal braces in string.Format.
-                        ConfigStr = ConfigStr.ToString().Replace(string.Format("{{数据组{0}}}", k), sb.ToString());
+                        ConfigStr = ConfigStr.Replace(string.Format("{{数据组{0}}}", k), sb.ToString());
                     }
                 }
                 else
@@ -161,7 +160,7 @@ namespace LED_VALLAVIO
                         // numbering throws KeyNotFoundException and the catch takes over.
                         sb.Append(dicData["Data" + i].ToString() + "\n");
                     }
-                    ConfigStr = ConfigStr.ToString().Replace("{数据组}", sb.ToString());
+                    ConfigStr = ConfigStr.Replace("{数据组}", sb.ToString());
                 }
             }
             catch (Exception error)
@@ -215,8 +214,7 @@ namespace LED_VALLAVIO
         {
             // Null or empty input gives an empty dictionary instead of null.
             if (string.IsNullOrEmpty(jsonStr)) return new Dictionary<TKey, TValue>();
-            Dictionary<TKey, TValue> dict = JsonConvert.DeserializeObject<Dictionary<TKey, TValue>>(jsonStr);
-            return dict;
+            return JsonConvert.DeserializeObject<Dictionary<TKey, TValue>>(jsonStr);
         }
         #region config配置文件操作
 
@@ -338,7 +336,7 @@ namespace LED_VALLAVIO
             var result = false;
             try
             {
-                var jsonValue = JObject.Parse(value);
+                JObject.Parse(value);
                 result = true;
             }
             catch (Exception)
@@ -357,7 +355,7 @@ namespace LED_VALLAVIO
             var result = false;
             try
             {
-                var jsonArrayValue = JArray.Parse(value);
+                JArray.Parse(value);
                 result = true;
             }
             catch (Exception)

@@ -23,10 +23,8 @@ namespace LED_VALLAVIO
             {
                 // The flag is true only if at least one template was saved on this run.
                 success = false;
-                // This value is read but not used below.
-                string modelPicDay = System.Configuration.ConfigurationManager.AppSettings["modelPicDay"] == null ? "" : System.Configuration.ConfigurationManager.AppSettings["modelPicDay"].ToString();
                 if (PicContext.modelPicList == "") return;
-                string basePath = AppDomain.CurrentDomain.BaseDirectory.ToString();
+                string basePath = AppDomain.CurrentDomain.BaseDirectory;
                 string[] picConfig = PicContext.modelPicList.Split(',');
                 bool isTime = false;
                 // One timestamp is taken for every template, so all the images saved in one run
@@ -51,10 +49,6 @@ namespace LED_VALLAVIO
                             byte[] buffer = Encoding.UTF8.GetBytes(json);
                             json = Encoding.UTF8.GetString(buffer);
                             RootClass rootObj = Newtonsoft.Json.JsonConvert.DeserializeObject<RootClass>(json);//解析Json数据
-                            Panel pBackPanel = new Panel();
-                            pBackPanel.BackColor = Color.Black;
-                            pBackPanel.Width = rootObj.hProgram.LedWidth;
-                            pBackPanel.Height = rootObj.hProgram.LedHeight;
                             Bitmap bitmap = new Bitmap(rootObj.hProgram.LedWidth, rootObj.hProgram.LedHeight);
                             Graphics g = Graphics.FromImage(bitmap);
                             float left = 0;
@@ -87,12 +81,12 @@ namespace LED_VALLAVIO
                                         g.DrawRectangle(pen1, r1.AreaRect.left * rootObj.hProgram.LedWidth / 100, r1.AreaRect.top * rootObj.hProgram.LedHeight / 100, r1.AreaRect.width * rootObj.hProgram.LedWidth / 100, r1.AreaRect.height * rootObj.hProgram.LedHeight / 100);
                                     }
 
-                                    left = float.Parse((r1.AreaRect.left * rootObj.hProgram.LedWidth / 100).ToString());
-                                    top = float.Parse((r1.AreaRect.top * rootObj.hProgram.LedHeight / 100).ToString());
+                                    left = r1.AreaRect.left * rootObj.hProgram.LedWidth / 100;
+                                    top = r1.AreaRect.top * rootObj.hProgram.LedHeight / 100;
                                     if (r1.AddText.Count > 0)
                                     {
                                         font1 = new Font("思源黑体", r1.AddText[0].FontProp.FontSize);
-                                        lstr = r1.AddText[0].AddString.ToString();
+                                        lstr = r1.AddText[0].AddString;
                                         if (lstr.IndexOf("{日期}") >= 0 || lstr.IndexOf("{日期时间}") >= 0)
                                         {
                                             isTime = true;
@@ -123,12 +117,12 @@ namespace LED_VALLAVIO
                                         g.DrawRectangle(pen1, r1.AreaRect.left * rootObj.hProgram.LedWidth / 100, r1.AreaRect.top * rootObj.hProgram.LedHeight / 100, r1.AreaRect.width * rootObj.hProgram.LedWidth / 100, r1.AreaRect.height * rootObj.hProgram.LedHeight / 100);
                                     }
 
-                                    left = float.Parse((r1.AreaRect.left * rootObj.hProgram.LedWidth / 100).ToString());
-                                    top = float.Parse((r1.AreaRect.top * rootObj.hProgram.LedHeight / 100).ToString());
+                                    left = r1.AreaRect.left * rootObj.hProgram.LedWidth / 100;
+                                    top = r1.AreaRect.top * rootObj.hProgram.LedHeight / 100;
                                     if (r1.AddText.Count > 0)
                                     {
                                         font1 = new Font("思源黑体", r1.AddText[0].FontProp.FontSize);
-                                        lstr = r1.AddText[0].AddString.ToString();
+                                        lstr = r1.AddText[0].AddString;
                                         if (lstr.IndexOf("{日期}") >= 0 || lstr.IndexOf("{日期时间}") >= 0)
                                         {
                                             isTime = true;
