@@ -182,8 +182,8 @@ namespace LED_VALLAVIO
             if (rootObj.type == 888)//图文
             {
                 iRet = LedDll.LV_AddProgram(hProgram, 1, rootObj.playTime, 1);
-                if (iRet == 0) iRet = LedDll.LV_AddImageTextArea(hProgram, 1, 1, ref full, 0);
-                if (iRet == 0) iRet = LedDll.LV_AddFileToImageTextArea(hProgram, 1, 1, Path.Combine(basePath, "gif", name + ".gif"), ref pp);
+                if (iRet == (int)LedDll.LV_ERROR_CODE.LV_SUCCESS) iRet = LedDll.LV_AddImageTextArea(hProgram, 1, 1, ref full, 0);
+                if (iRet == (int)LedDll.LV_ERROR_CODE.LV_SUCCESS) iRet = LedDll.LV_AddFileToImageTextArea(hProgram, 1, 1, Path.Combine(basePath, "gif", name + ".gif"), ref pp);
             }
             else
             {
@@ -196,17 +196,17 @@ namespace LED_VALLAVIO
                 string bg = Path.Combine(basePath, "gif", name + "_bg.gif");
                 foreach (int programNo in areas.Select(a => a.ProgramNo).Distinct())
                 {
-                    if (iRet == 0) iRet = LedDll.LV_AddProgram(hProgram, programNo, rootObj.playTime, 1);
+                    if (iRet == (int)LedDll.LV_ERROR_CODE.LV_SUCCESS) iRet = LedDll.LV_AddProgram(hProgram, programNo, rootObj.playTime, 1);
                     //背景图
-                    if (iRet == 0 && File.Exists(bg))
+                    if (iRet == (int)LedDll.LV_ERROR_CODE.LV_SUCCESS && File.Exists(bg))
                     {
                         iRet = LedDll.LV_AddImageTextArea(hProgram, programNo, 0, ref full, 1);
-                        if (iRet == 0) iRet = LedDll.LV_AddFileToImageTextArea(hProgram, programNo, 0, bg, ref pp);
+                        if (iRet == (int)LedDll.LV_ERROR_CODE.LV_SUCCESS) iRet = LedDll.LV_AddFileToImageTextArea(hProgram, programNo, 0, bg, ref pp);
                     }
                 }
                 foreach (AddTextAreaItem a in areas)
                 {
-                    if (iRet != 0) break;
+                    if (iRet != (int)LedDll.LV_ERROR_CODE.LV_SUCCESS) break;
                     LedDll.AREARECT rect = new LedDll.AREARECT();
                     rect.left = a.AreaRect.left * w / 100;
                     rect.top = a.AreaRect.top * h / 100;
@@ -232,7 +232,7 @@ namespace LED_VALLAVIO
                     iRet = LedDll.LV_AddImageTextArea(hProgram, a.ProgramNo, a.AreaNo, ref rect, 0);
                     foreach (AddTextItem t in a.AddText)
                     {
-                        if (iRet != 0) break;
+                        if (iRet != (int)LedDll.LV_ERROR_CODE.LV_SUCCESS) break;
                         LedDll.FONTPROP font = new LedDll.FONTPROP();
                         font.FontName = t.FontProp.FontName;
                         font.FontSize = t.FontProp.FontSize;
